@@ -2,7 +2,6 @@ using UnityEngine;
 using System.IO;
 using System.Threading;
 
-using Pathfinding.Ionic.Zip;
 
 namespace Minevex {
     public class PatchBundle {

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using LuaInterface;
 using System.Collections.Generic;
-using UnityEngine.Assertions;
 using System.IO;
 
 namespace Minevex

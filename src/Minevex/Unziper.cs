@@ -62,6 +62,7 @@ namespace Minevex
 	                        Directory.CreateDirectory(fileName);
 	                        continue;
 	                    }
+	                    Directory.CreateDirectory(Path.GetDirectoryName(fileName));
 	                    using (streamWriter = File.Create(fileName))
 	                    {
 							//写入文件

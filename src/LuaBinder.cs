@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+using LuaInterface;
+
+/// <summary>
+/// Registers every wrapped class with a LuaState, each under the module of its namespace, so scripts reach them
+/// as Minevex.GameManager, UnityEngine.GameObject and so on.
+/// </summary>
+public static class LuaBinder
+{
+	public static void Bind(LuaState L)
+	{
+		L.BeginModule(null);
+		L.BeginModule("Minevex");
+		Minevex_ManagerBaseWrap.Register(L);
+		Minevex_TimerManagerWrap.Register(L);
+		Minevex_LuaManagerWrap.Register(L);
+		Minevex_StringExtensionWrap.Register(L);
+		Minevex_JsonWrap.Register(L);
+		L.EndModule();
+		L.BeginModule("UnityEngine");
+		UnityEngine_CanvasGroupWrap.Register(L);
+		L.EndModule();
+		L.EndModule();
+	}
+}

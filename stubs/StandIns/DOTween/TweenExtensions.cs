@@ -1,0 +1,195 @@
+// Stand-in for DOTween's TweenSettingsExtensions (settings, callbacks and Sequence building, each returning the
+// tween) and TweenExtensions (control and state: Play, Pause, Kill, Complete, Restart, Rewind, IsPlaying...).
+namespace DG.Tweening
+{
+    public static class TweenSettingsExtensions
+    {
+        public static T SetEase<T>(this T t, Ease ease) where T : Tween
+        {
+            t.mEase = ease;
+            t.mCustomEase = null;
+            return t;
+        }
+
+        public static T SetEase<T>(this T t, EaseFunction customEase) where T : Tween
+        {
+            t.mCustomEase = customEase;
+            return t;
+        }
+
+        public static T SetDelay<T>(this T t, float delay) where T : Tween
+        {
+            t.mDelay = System.Math.Max(0f, delay);
+            return t;
+        }
+
+        /// <summary>loops -1 repeats for ever.</summary>
+        public static T SetLoops<T>(this T t, int loops) where T : Tween
+        {
+            t.mLoops = loops < 0 ? -1 : System.Math.Max(1, loops);
+            return t;
+        }
+
+        public static T SetLoops<T>(this T t, int loops, LoopType loopType) where T : Tween
+        {
+            t.mLoopType = loopType;
+            return t.SetLoops(loops);
+        }
+
+        public static T SetId<T>(this T t, object id) where T : Tween
+        {
+            t.id = id;
+            return t;
+        }
+
+        public static T SetTarget<T>(this T t, object target) where T : Tween
+        {
+            t.target = target;
+            return t;
+        }
+
+        /// <summary>true: the tween runs on unscaled time, whatever Time.timeScale is.</summary>
+        public static T SetUpdate<T>(this T t, bool isIndependentUpdate) where T : Tween
+        {
+            t.mIndependentUpdate = isIndependentUpdate;
+            return t;
+        }
+
+        public static T SetAutoKill<T>(this T t, bool autoKillOnCompletion = true) where T : Tween
+        {
+            t.mAutoKill = autoKillOnCompletion;
+            return t;
+        }
+
+        /// <summary>The end value is taken as an offset from the start value.</summary>
+        public static T SetRelative<T>(this T t, bool isRelative = true) where T : Tween
+        {
+            t.mRelative = isRelative;
+            return t;
+        }
+
+        public static T OnStart<T>(this T t, TweenCallback action) where T : Tween
+        {
+            t.onStart = action;
+            return t;
+        }
+
+        public static T OnUpdate<T>(this T t, TweenCallback action) where T : Tween
+        {
+            t.onUpdate = action;
+            return t;
+        }
+
+        public static T OnStepComplete<T>(this T t, TweenCallback action) where T : Tween
+        {
+            t.onStepComplete = action;
+            return t;
+        }
+
+        public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween
+        {
+            t.onComplete = action;
+            return t;
+        }
+
+        public static T OnKill<T>(this T t, TweenCallback action) where T : Tween
+        {
+            t.onKill = action;
+            return t;
+        }
+
+        public static Sequence Append(this Sequence s, Tween t)
+        {
+            s.DoAppend(t);
+            return s;
+        }
+
+        public static Sequence Join(this Sequence s, Tween t)
+        {
+            s.DoJoin(t);
+            return s;
+        }
+
+        public static Sequence Prepend(this Sequence s, Tween t)
+        {
+            s.DoPrepend(t);
+            return s;
+        }
+
+        public static Sequence Insert(this Sequence s, float atPosition, Tween t)
+        {
+            s.DoInsert(atPosition, t);
+            return s;
+        }
+
+        public static Sequence AppendInterval(this Sequence s, float interval)
+        {
+            s.DoAppendInterval(interval);
+            return s;
+        }
+
+        public static Sequence PrependInterval(this Sequence s, float interval)
+        {
+            s.DoPrependInterval(interval);
+            return s;
+        }
+
+        public static Sequence AppendCallback(this Sequence s, TweenCallback callback)
+        {
+            s.DoAppendCallback(callback);
+            return s;
+        }
+
+        public static Sequence PrependCallback(this Sequence s, TweenCallback callback)
+        {
+            s.DoPrependCallback(callback);
+            return s;
+        }
+
+        public static Sequence InsertCallback(this Sequence s, float atPosition, TweenCallback callback)
+        {
+            s.DoInsertCallback(atPosition, callback);
+            return s;
+        }
+    }
+
+    public static class TweenExtensions
+    {
+        public static T Play<T>(this T t) where T : Tween
+        {
+            t.mPlaying = true;
+            return t;
+        }
+
+        public static T Pause<T>(this T t) where T : Tween
+        {
+            t.mPlaying = false;
+            return t;
+        }
+
+        public static void Kill(this Tween t, bool complete = false) { t.Kill(complete); }
+
+        public static void Complete(this Tween t) { t.Complete(); }
+
+        public static void Restart(this Tween t, bool includeDelay = true) { t.Restart(includeDelay); }
+
+        public static void Rewind(this Tween t, bool includeDelay = true) { t.Rewind(includeDelay); }
+
+        public static bool IsActive(this Tween t) { return t.mActive; }
+
+        public static bool IsPlaying(this Tween t) { return t.IsPlaying; }
+
+        public static bool IsComplete(this Tween t) { return t.mComplete; }
+
+        /// <summary>The duration of one loop, or of all loops (infinity for infinite loops); the delay is not counted.</summary>
+        public static float Duration(this Tween t, bool includeLoops = true)
+        {
+            if (!includeLoops) return t.mDuration;
+            return t.mLoops < 0 ? float.PositiveInfinity : t.mDuration * t.mLoops;
+        }
+
+        public static float Elapsed(this Tween t, bool includeLoops = true) { return t.Elapsed(includeLoops); }
+
+        public static int Loops(this Tween t) { return t.mLoops; }
+    }
+}

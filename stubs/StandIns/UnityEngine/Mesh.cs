@@ -1,0 +1,7 @@
+// Stand-in for UnityEngine.Mesh: an empty mesh; nothing is drawn.
+namespace UnityEngine
+{
+    public sealed class Mesh : Object
+    {
+    }
+}

@@ -1,0 +1,62 @@
+// Stand-in for UnityEngine.Renderer and SpriteRenderer: keeps materials, sorting, colour and sprite; nothing
+// is drawn. bounds is the world box of the sprite (a plain Renderer's is an empty box at its position).
+namespace UnityEngine
+{
+    public class Renderer : Component
+    {
+        Material mMaterial;
+
+        [SerializeField]
+        Material mSharedMaterial;
+
+        public bool enabled { get; set; } = true;
+        public int sortingOrder { get; set; }
+        public string sortingLayerName { get; set; } = "Default";
+
+        public Material sharedMaterial
+        {
+            get { return mMaterial ?? mSharedMaterial; }
+            set
+            {
+                mSharedMaterial = value;
+                mMaterial = null;
+            }
+        }
+
+        /// <summary>The renderer's own material: a copy of the shared one, made on first use as Unity does.</summary>
+        public Material material
+        {
+            get
+            {
+                if (mMaterial == null)
+                {
+                    mMaterial = mSharedMaterial != null ? new Material(mSharedMaterial) : new Material(Shader.Find("Sprites/Default"));
+                    mMaterial.name = (mSharedMaterial != null ? mSharedMaterial.name : "Default") + " (Instance)";
+                }
+                return mMaterial;
+            }
+            set { mMaterial = value; }
+        }
+
+        public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
+    }
+
+    public sealed class SpriteRenderer : Renderer
+    {
+        public Sprite sprite { get; set; }
+        public Color color { get; set; } = Color.white;
+        public bool flipX { get; set; }
+
+        public override Bounds bounds
+        {
+            get
+            {
+                if (sprite == null) return base.bounds;
+                Bounds local = sprite.bounds;
+                Vector3 s = transform.lossyScale;
+                Vector3 size = new Vector3(Mathf.Abs(local.size.x * s.x), Mathf.Abs(local.size.y * s.y), Mathf.Abs(local.size.z * s.z));
+                return new Bounds(transform.TransformPoint(local.center), size);
+            }
+        }
+    }
+}

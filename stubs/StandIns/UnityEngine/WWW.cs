@@ -1,0 +1,80 @@
+// Stand-in for UnityEngine.WWW and WWWForm: a GET (or a POST with a form) that hands on to HttpClient, or reads a
+// local file for a file:// URL or a plain path; done on a later frame, so a coroutine can yield it.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace UnityEngine
+{
+    public class WWWForm
+    {
+        internal readonly List<KeyValuePair<string, string>> mFields = new List<KeyValuePair<string, string>>();
+
+        public void AddField(string fieldName, string value) { mFields.Add(new KeyValuePair<string, string>(fieldName, value)); }
+
+        public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
+
+        public byte[] data { get { return Encoding.UTF8.GetBytes(new FormUrlEncodedContent(mFields).ReadAsStringAsync().Result); } }
+    }
+
+    public class WWW : CustomYieldInstruction, IDisposable
+    {
+        internal static readonly HttpClient sHttp = new HttpClient();
+
+        volatile bool mDone;
+        byte[] mBytes = new byte[0];
+
+        public WWW(string url) : this(url, (WWWForm)null) { }
+
+        public WWW(string url, WWWForm form)
+        {
+            this.url = url;
+            Task.Run(async () =>
+            {
+                try
+                {
+                    if (url.StartsWith("http://") || url.StartsWith("https://"))
+                    {
+                        HttpResponseMessage response = form == null ? await sHttp.GetAsync(url)
+                            : await sHttp.PostAsync(url, new FormUrlEncodedContent(form.mFields));
+                        mBytes = await response.Content.ReadAsByteArrayAsync();
+                        if (!response.IsSuccessStatusCode) error = (int)response.StatusCode + " " + response.ReasonPhrase;
+                    }
+                    else
+                    {
+                        string path = url.StartsWith("file://") ? url.Substring("file://".Length) : url;
+                        mBytes = File.ReadAllBytes(path);
+                    }
+                }
+                catch (Exception e)
+                {
+                    error = e.Message;
+                }
+                mDone = true;
+            });
+        }
+
+        public string url { get; private set; }
+        public bool isDone { get { return mDone; } }
+        public string error { get; private set; }
+        public byte[] bytes { get { return mDone ? mBytes : new byte[0]; } }
+        public string text { get { return mDone ? Encoding.UTF8.GetString(mBytes) : ""; } }
+        public float progress { get { return mDone ? 1f : 0f; } }
+        public override bool keepWaiting { get { return !mDone; } }
+
+        public void Dispose() { }
+
+        public static string EscapeURL(string s)
+        {
+            return Uri.EscapeDataString(s).Replace("%20", "+");
+        }
+
+        public static string UnEscapeURL(string s)
+        {
+            return Uri.UnescapeDataString(s.Replace('+', ' '));
+        }
+    }
+}
