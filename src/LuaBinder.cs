@@ -17,9 +17,18 @@ public static class LuaBinder
 		Minevex_LuaManagerWrap.Register(L);
 		Minevex_StringExtensionWrap.Register(L);
 		Minevex_JsonWrap.Register(L);
+		Minevex_SoundManagerWrap.Register(L);
+		Minevex_LongPressButtonWrap.Register(L);
+		Minevex_ListLayoutGroupWrap.Register(L);
+		Minevex_LuaTouchListenerWrap.Register(L);
 		L.EndModule();
 		L.BeginModule("UnityEngine");
 		UnityEngine_CanvasGroupWrap.Register(L);
+		L.BeginModule("UI");
+		L.BeginModule("Extensions");
+		UnityEngine_UI_Extensions_NicerOutlineWrap.Register(L);
+		L.EndModule();
+		L.EndModule();
 		L.EndModule();
 		L.EndModule();
 	}

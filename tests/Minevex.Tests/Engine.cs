@@ -18,6 +18,8 @@ namespace Minevex.Tests
             mTemp = Path.Combine(Path.GetTempPath(), "minevex-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(mTemp);
             Application.persistentDataPath = Path.Combine(mTemp, "persistent");
+            Application.dataPath = Path.Combine(mTemp, "Assets");
+            Application.streamingAssetsPath = Path.Combine(mTemp, "Assets", "StreamingAssets");
         }
 
         public virtual void Dispose()

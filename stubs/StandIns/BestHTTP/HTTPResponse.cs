@@ -1,0 +1,21 @@
+// Stand-in for BestHTTP's HTTPResponse: the status and body of a finished request.
+using System.Text;
+
+namespace BestHTTP
+{
+    public class HTTPResponse
+    {
+        internal HTTPResponse(int statusCode, string message, byte[] data)
+        {
+            StatusCode = statusCode;
+            Message = message;
+            Data = data;
+        }
+
+        public int StatusCode { get; private set; }
+        public string Message { get; private set; }
+        public byte[] Data { get; private set; }
+        public string DataAsText { get { return Data == null ? null : Encoding.UTF8.GetString(Data); } }
+        public bool IsSuccess { get { return StatusCode >= 200 && StatusCode < 300; } }
+    }
+}
