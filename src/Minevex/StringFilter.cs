@@ -159,7 +159,7 @@ namespace Minevex
                     if (p[c].hasType(NODE_TAIL))
                     {
                         // After a tail, keeps matching if a longer word continues past spaces;
-                        // otherwise masks from the match start up to k.
+                        // otherwise masks from the match start to the word's last character.
                         bool flag = false;
                         int k;
                         for (k = i + 1; k < len; ++k)
@@ -184,7 +184,7 @@ namespace Minevex
                         else
                         {
                             sb.Append(str.Substring(j, errorCounter - j));
-                            for (int m = 0; m < k - errorCounter; ++m)
+                            for (int m = 0; m <= i - errorCounter; ++m)
                             {
                                 sb.Append("*");
                             }

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Minevex.Tests
 {
-    public class JsonTests : LuaTests
+    public class JsonTests : LuaTest
     {
         const string Doc = "{\"name\":\"caf\\u00e9 \\\"x\\\"\\n\",\"n\":42,\"f\":-1.5e2,\"ok\":true,\"none\":null,\"list\":[1,{\"deep\":[false]}]}";
 

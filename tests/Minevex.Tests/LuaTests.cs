@@ -6,28 +6,8 @@ using Xunit;
 
 namespace Minevex.Tests
 {
-    public class LuaTests : EngineTest
+    public class LuaTests : LuaTest
     {
-        /// <summary>LuaManager on "Game" started from the project folders (no Lua bundles), Main.lua being the chunk.</summary>
-        protected LuaManager StartLua(string mainLua)
-        {
-            Config.LUA_BUNDLE_MODE = false;
-            string folder = Path.Combine(Application.dataPath, "Scripts", "Lua");
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "Main.lua"), mainLua);
-            var lua = new GameObject("Game").AddComponent<LuaManager>();
-            lua.SetInstance();
-            lua.StartLua();
-            return lua;
-        }
-
-        public override void Dispose()
-        {
-            LuaManager.Instance?.LuaState?.Dispose();
-            Config.LUA_BUNDLE_MODE = true;
-            base.Dispose();
-        }
-
         [Fact]
         public void BoundStaticsAndMembersAnswerLua()
         {

@@ -39,7 +39,7 @@ namespace BestHTTP
             HTTPRequestStates state;
             HTTPResponse response = null;
             Exception exception = null;
-            using (var cancel = new CancellationTokenSource(requestTimeout))
+            using (var cancel = requestTimeout > TimeSpan.Zero ? new CancellationTokenSource(requestTimeout) : new CancellationTokenSource())
             using (var message = new HttpRequestMessage(new HttpMethod(request.MethodType.ToString().ToUpperInvariant()), request.Uri))
             {
                 if (request.RawData != null)

@@ -151,15 +151,20 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Runs frames until the condition holds or the count runs out; true if it held.</summary>
-        public static bool StepUntil(Func<bool> condition, int maxFrames = 10000)
+        /// <summary>
+        /// Runs frames until the condition holds or the real time runs out; true if it held. Each frame waits a
+        /// millisecond, so that work on other threads (downloads, requests) can finish.
+        /// </summary>
+        public static bool StepUntil(Func<bool> condition, float realSeconds = 10f)
         {
-            for (int i = 0; i < maxFrames; i++)
+            var clock = System.Diagnostics.Stopwatch.StartNew();
+            while (!condition())
             {
-                if (condition()) return true;
+                if (clock.Elapsed.TotalSeconds > realSeconds) return false;
                 Step();
+                System.Threading.Thread.Sleep(1);
             }
-            return condition();
+            return true;
         }
 
         static IEnumerable<MonoBehaviour> Live()
