@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.Events;
-using UnityEngine.Rendering;
 using Minevex.Live2D;
 using Minevex.Extends;
 using DG.Tweening;

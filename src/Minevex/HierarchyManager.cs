@@ -95,7 +95,7 @@ namespace Minevex
             // tag.
             GameObject[] objs = GameObject.FindGameObjectsWithTag(UI_CANVAS_TAG);
             // 0 matches the canvas to screen width and 1 matches it to screen height.
-            int width_or_height = mScaleMode == DisplayHelper.AutoScale.SCALE_W ? 0 : 1;
+            int width_or_height = mScaleMode == DisplayHelper.AutoScale.FIXED_WIDTH ? 0 : 1;
             for (int i = 0; i < objs.Length; ++i)
             {
                 objs[i].GetComponent<CanvasScaler>().matchWidthOrHeight = width_or_height;

@@ -134,6 +134,9 @@ io.on('connection', (socket) => {
             pending.set(to, (pending.get(to) || []).concat([pm]));
         }
     });
+
+    // A bare "message" asks the client to authenticate.
+    socket.send();
 });
 
 route('POST', '/system', async (req, res, body) => {

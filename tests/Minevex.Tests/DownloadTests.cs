@@ -11,61 +11,6 @@ using Xunit;
 
 namespace Minevex.Tests
 {
-    /// <summary>A file server on 127.0.0.1 that honours Range requests and records them.</summary>
-    sealed class RangeServer : IDisposable
-    {
-        readonly HttpListener mListener = new HttpListener();
-        readonly byte[] mBody;
-        public string Url { get; }
-        public string LastRange { get; private set; }
-
-        public RangeServer(byte[] body)
-        {
-            mBody = body;
-            int port = FreePort();
-            Url = "http://127.0.0.1:" + port;
-            mListener.Prefixes.Add(Url + "/");
-            mListener.Start();
-            Task.Run(Serve);
-        }
-
-        static int FreePort()
-        {
-            var l = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
-        async Task Serve()
-        {
-            while (mListener.IsListening)
-            {
-                HttpListenerContext ctx;
-                try
-                {
-                    ctx = await mListener.GetContextAsync();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-                string range = ctx.Request.Headers["Range"];
-                LastRange = range;
-                int from = range == null ? 0 : int.Parse(range.Substring("bytes=".Length).TrimEnd('-'));
-                ctx.Response.StatusCode = from > 0 ? 206 : 200;
-                ctx.Response.OutputStream.Write(mBody, from, mBody.Length - from);
-                ctx.Response.Close();
-            }
-        }
-
-        public void Dispose()
-        {
-            mListener.Close();
-        }
-    }
-
     public class DownloadTests : EngineTest
     {
         static (bool, int) Download(string url, byte[] body, uint crc, string dir)
@@ -83,10 +28,17 @@ namespace Minevex.Tests
             string dir = Path.Combine(mTemp, "dl") + "/";
             Directory.CreateDirectory(dir);
             File.WriteAllBytes(dir + "pack.zip", body[..1000]);
-            using var server = new RangeServer(body);
+            string lastRange = null;
+            using var server = new TestServer(ctx =>
+            {
+                string range = lastRange = ctx.Request.Headers["Range"];
+                int from = range == null ? 0 : int.Parse(range.Substring("bytes=".Length).TrimEnd('-'));
+                ctx.Response.StatusCode = from > 0 ? 206 : 200;
+                ctx.Response.OutputStream.Write(body, from, body.Length - from);
+            });
 
             Assert.Equal((true, 200), Download(server.Url, body, Crc32Algorithm.Compute(body), dir));
-            Assert.Equal("bytes=1000-", server.LastRange);
+            Assert.Equal("bytes=1000-", lastRange);
             Assert.Equal(body, File.ReadAllBytes(dir + "pack.zip"));
 
             Assert.Equal((false, -1), Download(server.Url, body, 12345u, Path.Combine(mTemp, "bad") + "/"));

@@ -153,9 +153,28 @@ namespace UnityEngine
 
     public sealed class Shader : Object
     {
+        static readonly Dictionary<int, string> sPropertyNames = new Dictionary<int, string>();
+
         public static Shader Find(string name) { return new Shader { name = name }; }
 
-        public static int PropertyToID(string name) { return name.GetHashCode(); }
+        public static int PropertyToID(string name)
+        {
+            int id = name.GetHashCode();
+            lock (sPropertyNames)
+            {
+                sPropertyNames[id] = name;
+            }
+            return id;
+        }
+
+        /// <summary>The property name an id was made from, so that a material keeps one value under both.</summary>
+        internal static string PropertyName(int id)
+        {
+            lock (sPropertyNames)
+            {
+                return sPropertyNames.TryGetValue(id, out string name) ? name : "#" + id;
+            }
+        }
     }
 
     public class Material : Object
@@ -174,6 +193,17 @@ namespace UnityEngine
         public float GetFloat(string name) { return mProperties.TryGetValue(name, out object v) ? (float)v : 0f; }
         public void SetColor(string name, Color value) { mProperties[name] = value; }
         public Color GetColor(string name) { return mProperties.TryGetValue(name, out object v) ? (Color)v : Color.clear; }
+        public void SetColor(int nameID, Color value) { SetColor(Shader.PropertyName(nameID), value); }
+        public Color GetColor(int nameID) { return GetColor(Shader.PropertyName(nameID)); }
+
+        /// <summary>"_MainTex" is mainTexture.</summary>
+        public void SetTexture(string name, Texture value)
+        {
+            if (name == "_MainTex") mainTexture = value; else mProperties[name] = value;
+        }
+
+        /// <summary>Whether a value was set under that name (the shaders' own property lists are not known here).</summary>
+        public bool HasProperty(string name) { return mProperties.ContainsKey(name) || (name == "_MainTex" && mainTexture != null); }
     }
 
     public class ScriptableObject : Object

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Camera: keeps the state the code sets (orthographic size, viewport rect, depth) and
+// Stand-in for UnityEngine.Camera: keeps the state the code sets (orthographic size, viewport rect, depth, target) and
 // converts between world, viewport and screen points from it. Nothing is rendered.
 namespace UnityEngine
 {
@@ -25,6 +25,7 @@ namespace UnityEngine
         public Color backgroundColor { get; set; } = Color.black;
         public float nearClipPlane { get; set; } = 0.3f;
         public float farClipPlane { get; set; } = 1000f;
+        public RenderTexture targetTexture { get; set; }
 
         public static Camera main
         {

@@ -11,6 +11,7 @@ namespace UnityEngine
     public enum HideFlags
     {
         None = 0,
+        HideInHierarchy = 1,
         DontSave = 52,
         HideAndDontSave = 61
     }
@@ -312,6 +313,15 @@ namespace UnityEngine
             var go = new GameObject(name, rect ? new[] { typeof(RectTransform) } : Type.EmptyTypes);
             go.mIsAsset = true;
             sRoots.Remove(go);
+            return go;
+        }
+
+        /// <summary>An object with a MeshFilter holding a mesh named after the type, and a MeshRenderer (no collider).</summary>
+        public static GameObject CreatePrimitive(PrimitiveType type)
+        {
+            var go = new GameObject(type.ToString());
+            go.AddComponent<MeshFilter>().sharedMesh = new Mesh { name = type.ToString() };
+            go.AddComponent<MeshRenderer>();
             return go;
         }
 

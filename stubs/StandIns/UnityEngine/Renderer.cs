@@ -1,5 +1,7 @@
 // Stand-in for UnityEngine.Renderer and SpriteRenderer: keeps materials, sorting, colour and sprite; nothing
 // is drawn. bounds is the world box of the sprite (a plain Renderer's is an empty box at its position).
+using System;
+
 namespace UnityEngine
 {
     public class Renderer : Component
@@ -9,9 +11,14 @@ namespace UnityEngine
         [SerializeField]
         Material mSharedMaterial;
 
+        /// <summary>The materials after the first (sharedMaterial).</summary>
+        [SerializeField]
+        Material[] mMoreMaterials = new Material[0];
+
         public bool enabled { get; set; } = true;
         public int sortingOrder { get; set; }
         public string sortingLayerName { get; set; } = "Default";
+        public int sortingLayerID { get; set; }
 
         public Material sharedMaterial
         {
@@ -36,6 +43,27 @@ namespace UnityEngine
                 return mMaterial;
             }
             set { mMaterial = value; }
+        }
+
+        /// <summary>A copy of the material list; setting it sets sharedMaterial to the first.</summary>
+        public Material[] sharedMaterials
+        {
+            get
+            {
+                Material first = sharedMaterial;
+                if (first == null && mMoreMaterials.Length == 0) return new Material[0];
+                var all = new Material[mMoreMaterials.Length + 1];
+                all[0] = first;
+                mMoreMaterials.CopyTo(all, 1);
+                return all;
+            }
+            set
+            {
+                value = value ?? new Material[0];
+                sharedMaterial = value.Length > 0 ? value[0] : null;
+                mMoreMaterials = new Material[Math.Max(0, value.Length - 1)];
+                if (value.Length > 1) Array.Copy(value, 1, mMoreMaterials, 0, value.Length - 1);
+            }
         }
 
         public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
