@@ -1,0 +1,321 @@
+using System.IO;
+using DG.Tweening;
+using LuaInterface;
+using Minevex.Extends;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Minevex.Tests
+{
+    public class UiTests : LuaTest
+    {
+        /// <summary>Lua that records what the handlers get: Log() returns it, joined by spaces.</summary>
+        const string Recorder = @"
+            local seen = {}
+            function Record(name) return function(...) local a = {name} for _, v in ipairs({...}) do a[#a + 1] = tostring(v) end seen[#seen + 1] = table.concat(a, ':') end end
+            function Log() local s = table.concat(seen, ' ') seen = {} return s end";
+
+        LuaFunction Handler(string name) { return (LuaFunction)LuaManager.Instance.CallFunction("Record", name)[0]; }
+
+        string Log() { return (string)LuaManager.Instance.CallFunction("Log")[0]; }
+
+        static PointerEventData Pointer(Vector2 position) { return new PointerEventData(EventSystem.current) { position = position }; }
+
+        static void Click(GameObject go) { ExecuteEvents.Execute(go, Pointer(Vector2.zero), ExecuteEvents.pointerClickHandler); }
+
+        /// <summary>The objects HierarchyManager finds in the main scene.</summary>
+        static HierarchyManager MainScene()
+        {
+            new GameObject("Scene");
+            new GameObject("UICamera").AddComponent<Camera>();
+            new GameObject("EventSystem").AddComponent<EventSystem>();
+            var canvas = new GameObject("UICanvas", typeof(RectTransform), typeof(Canvas), typeof(CanvasScaler));
+            foreach (string layer in new[] { "Notify", "Popup", "Loading", "Widget" })
+            {
+                new GameObject(layer, typeof(RectTransform)).transform.SetParent(canvas.transform, false);
+            }
+            var hierarchy = new GameObject("Game").AddComponent<HierarchyManager>();
+            hierarchy.SetInstance();
+            hierarchy.InitMain();
+            return hierarchy;
+        }
+
+        [Fact]
+        public void SceneUnitsHaveLayersAndSortingOrders()
+        {
+            HierarchyManager h = MainScene();
+
+            GameObject unit = h.CreateSceneUnit("battle", 3);
+
+            Assert.Same(unit, h.GetSceneUnit("battle"));
+            Assert.Equal(300, h.GetSortingOrder("battle"));
+            foreach (string layer in new[] { "Bottom", "Main", "Widget", "Popup" })
+            {
+                Assert.NotNull(h.GetSceneUnitLayer("battle", "UI/" + layer));
+            }
+            Assert.Equal("Canvas", unit.transform.Find("UI").tag);
+            h.ChangeSceneUnit("battle", 5);
+            Assert.Equal(500, h.GetSortingOrder("battle"));
+            h.DestroySceneUnit("battle");
+            Assert.Null(h.GetSceneUnit("battle"));
+            Assert.True(unit == null);
+        }
+
+        [Fact]
+        public void CreatePopupPutsTheViewUnderThePopupLayerAndItsButtonsFire()
+        {
+            HierarchyManager h = MainScene();
+            var res = GameObject.Find("Game").AddComponent<ResourceManager>();
+            res.SetInstance();
+            var ui = GameObject.Find("Game").AddComponent<UIManager>();
+            ui.SetInstance();
+            Directory.CreateDirectory(Application.dataPath + "/Resources/UI/popup");
+            File.WriteAllText(Application.dataPath + "/Resources/UI/popup/AskPopup.prefab", @"{""name"": ""AskPopup"", ""rect"": true,
+                ""components"": [{""type"": ""Minevex.Popup"", ""fields"": {""btnOk"": {""ref"": ""Ok"", ""type"": ""UnityEngine.UI.Button""},
+                    ""btnCancel"": {""ref"": ""Cancel"", ""type"": ""UnityEngine.UI.Button""}}}],
+                ""children"": [{""name"": ""Ok"", ""components"": [{""type"": ""UnityEngine.UI.Button""}]},
+                    {""name"": ""Cancel"", ""components"": [{""type"": ""UnityEngine.UI.Button""}]}]}");
+            string said = "";
+
+            GameObject first = ui.CreatePopup("AskPopup", "");
+            GameObject second = ui.CreatePopup("AskPopup", "");
+            first.GetComponent<Popup>().ok.AddListener(() => said += "ok ");
+            second.GetComponent<Popup>().cancel.AddListener(() => said += "cancel ");
+            EngineLoop.Step();
+            Click(first.transform.Find("Ok").gameObject);
+            Click(second.transform.Find("Cancel").gameObject);
+            EngineLoop.Step();
+
+            Assert.Equal(h.TopPopup.transform, first.transform.parent);
+            Assert.Equal("ok cancel ", said);
+            Assert.True(first == null && second == null);
+        }
+
+        [Fact]
+        public void LuaBehaviourHandlersRunUntilRemoved()
+        {
+            StartLua(Recorder);
+            var behaviour = new GameObject("Panel").AddComponent<LuaBehaviour>();
+            var button = new GameObject("Btn").AddComponent<LongPressButton>();
+            var toggle = new GameObject("Toggle").AddComponent<ToggleButton>();
+            var switcher = new GameObject("Switch").AddComponent<SwitchButton>();
+            new GameObject("0").transform.SetParent(switcher.transform);
+            new GameObject("1").transform.SetParent(switcher.transform);
+            var dropdown = new GameObject("Dropdown").AddComponent<Dropdown>();
+            dropdown.options = new System.Collections.Generic.List<Dropdown.OptionData> { new Dropdown.OptionData(), new Dropdown.OptionData(), new Dropdown.OptionData() };
+            var input = new GameObject("Input").AddComponent<InputField>();
+            int[] opes = { LuaBehaviour.OPE_CLICK, LuaBehaviour.OPE_LONGPRESS, LuaBehaviour.OPE_PRESSDOWN, LuaBehaviour.OPE_PRESSUP };
+            foreach (int ope in opes)
+            {
+                behaviour.AddOpeHandler(button.gameObject, ope, Handler("ope" + ope));
+            }
+            behaviour.AddOpeHandler(toggle.gameObject, LuaBehaviour.OPE_TOGGLE, Handler("toggle"));
+            behaviour.AddOpeHandler(switcher.gameObject, LuaBehaviour.OPE_SWITCH, Handler("switch"));
+            behaviour.AddOpeHandler(dropdown.gameObject, LuaBehaviour.OPE_DROPDOWN, Handler("dropdown"));
+            behaviour.AddOpeHandler(input.gameObject, LuaBehaviour.OPE_ENDEDIT, Handler("edit"));
+
+            void Use()
+            {
+                ExecuteEvents.Execute(button.gameObject, Pointer(Vector2.zero), ExecuteEvents.pointerDownHandler);
+                EngineLoop.StepUntil(() => Time.time > 0.6f);
+                ExecuteEvents.Execute(button.gameObject, Pointer(Vector2.zero), ExecuteEvents.pointerUpHandler);
+                Click(button.gameObject);
+                Click(toggle.gameObject);
+                Click(switcher.gameObject);
+                dropdown.value = dropdown.value == 2 ? 1 : 2;
+                input.onEndEdit.Invoke("typed");
+            }
+            Use();
+            Assert.Equal("ope3 ope2 ope4 ope1 toggle:true switch:1 dropdown:2 edit:typed", Log());
+
+            foreach (int ope in opes)
+            {
+                behaviour.RemoveOpeHandler(button.gameObject, ope);
+            }
+            behaviour.RemoveOpeHandler(toggle.gameObject, LuaBehaviour.OPE_TOGGLE);
+            behaviour.RemoveOpeHandler(switcher.gameObject, LuaBehaviour.OPE_SWITCH);
+            behaviour.RemoveOpeHandler(dropdown.gameObject, LuaBehaviour.OPE_DROPDOWN);
+            behaviour.RemoveOpeHandler(input.gameObject, LuaBehaviour.OPE_ENDEDIT);
+            Use();
+            Assert.Equal("", Log());
+        }
+
+        [Fact]
+        public void LongPressFiresAfterHalfASecondOfHolding()
+        {
+            var button = new GameObject("Btn").AddComponent<LongPressButton>();
+            float pressedAt = -1f;
+            button.onLongPress.AddListener(() => pressedAt = Time.time);
+            EngineLoop.Step();
+
+            ExecuteEvents.Execute(button.gameObject, Pointer(Vector2.zero), ExecuteEvents.pointerDownHandler);
+            float down = Time.time;
+            EngineLoop.StepUntil(() => Time.time > down + 0.45f);
+            Assert.Equal(-1f, pressedAt);
+            EngineLoop.StepUntil(() => Time.time > down + 1f);
+            ExecuteEvents.Execute(button.gameObject, Pointer(Vector2.zero), ExecuteEvents.pointerUpHandler);
+
+            Assert.InRange(pressedAt - down, 0.5f, 0.55f);
+        }
+
+        [Fact]
+        public void LuaTouchListenerHandsPointerPositionsToLua()
+        {
+            StartLua(Recorder + @"
+                function Where(name) return function(p) Record(name)(p.x, p.y) end end");
+            var listener = new GameObject("Map").AddComponent<LuaTouchListener>();
+            listener.onPointerDown = (LuaFunction)LuaManager.Instance.CallFunction("Where", "down")[0];
+            listener.onPointerUp = (LuaFunction)LuaManager.Instance.CallFunction("Where", "up")[0];
+
+            ExecuteEvents.Execute(listener.gameObject, Pointer(new Vector2(10, 20)), ExecuteEvents.pointerDownHandler);
+            ExecuteEvents.Execute(listener.gameObject, Pointer(new Vector2(30, 40)), ExecuteEvents.pointerUpHandler);
+
+            Assert.Equal("down:10.0:20.0 up:30.0:40.0", Log());
+        }
+
+        [Fact]
+        public void ToggleButtonGroupKeepsOneButtonOn()
+        {
+            var group = new GameObject("Tabs").AddComponent<ToggleButtonGroup>();
+            var buttons = new ToggleButton[3];
+            for (int i = 0; i < 3; i++)
+            {
+                buttons[i] = new GameObject("Tab" + i).AddComponent<ToggleButton>();
+                group.AddToggleButton(buttons[i]);
+            }
+
+            Click(buttons[1].gameObject);
+            Click(buttons[2].gameObject);
+            Click(buttons[2].gameObject);
+
+            Assert.Equal(2, group.GetActiveToggleIndex());
+            Assert.False(buttons[1].IsOn);
+            group.SwitchOn(0);
+            Assert.True(buttons[0].IsOn && !buttons[2].IsOn);
+            group.SwitchOffAll();
+            Assert.Equal(-1, group.GetActiveToggleIndex());
+        }
+
+        [Fact]
+        public void StackPageViewShowsTheChosenPage()
+        {
+            var view = new GameObject("Pages").AddComponent<StackPageView>();
+            view.content = new GameObject("Content", typeof(RectTransform)).GetComponent<RectTransform>();
+            view.tabButtonsPanel = new GameObject("Tabs", typeof(RectTransform)).GetComponent<RectTransform>();
+            for (int i = 0; i < 3; i++)
+            {
+                new GameObject("Page" + i, typeof(RectTransform)).transform.SetParent(view.content, false);
+                new GameObject("Tab" + i).AddComponent<ToggleButton>().transform.SetParent(view.tabButtonsPanel, false);
+            }
+            int changedTo = -1;
+            view.OnPageChanged = i => changedTo = i;
+            EngineLoop.Step();
+
+            view.SwitchTo(1);
+            Assert.Equal(1, changedTo);
+            Assert.True(view.content.GetChild(1).gameObject.IsVisible() && !view.content.GetChild(0).gameObject.IsVisible());
+            Click(view.tabButtonsPanel.GetChild(2).gameObject);
+            Assert.Equal(2, changedTo);
+            Assert.True(view.content.GetChild(2).gameObject.IsVisible() && !view.content.GetChild(1).gameObject.IsVisible());
+        }
+
+        [Fact]
+        public void ListLayoutGroupEnterAnimationEndsInItsLuaCallback()
+        {
+            StartLua(Recorder);
+            Directory.CreateDirectory(Application.dataPath + "/Resources/UI/widget");
+            File.WriteAllText(Application.dataPath + "/Resources/UI/widget/List.prefab", @"{""name"": ""View"", ""rect"": true,
+                ""components"": [{""type"": ""UnityEngine.UI.ScrollRect""}], ""children"": [{""name"": ""List"", ""rect"": true,
+                    ""components"": [{""type"": ""Minevex.ListLayoutGroup"", ""fields"": {""m_CellSize"": [100, 50], ""m_Spacing"": 10,
+                        ""m_EnterOffset"": [300, 0], ""m_EnterAnniTime"": 0.3, ""m_CellDelay"": 0.1}}],
+                    ""children"": [{""name"": ""A"", ""rect"": true}, {""name"": ""B"", ""rect"": true}]}]}");
+            GameObject view = Object.Instantiate(Resources.Load<GameObject>("UI/widget/List"));
+            var list = view.transform.Find("List").GetComponent<ListLayoutGroup>();
+            EngineLoop.Step();
+
+            list.PlayEnterAnni(Handler("entered"));
+            Assert.False(view.GetComponent<ScrollRect>().enabled);
+            Assert.True(EngineLoop.StepUntil(() => Log() == "entered"));
+
+            Assert.True(view.GetComponent<ScrollRect>().enabled);
+            Assert.Equal(0f, DOTween.TotalPlayingTweens());
+        }
+
+        [Fact]
+        public void SoundManagerPlaysSwitchesWithAFadeAndStops()
+        {
+            var sound = new GameObject("Game").AddComponent<SoundManager>();
+            AudioSource music = sound.GetComponents<AudioSource>()[0];
+            var first = new AudioClip { name = "first" };
+            var second = new AudioClip { name = "second" };
+
+            sound.PlayMusic(first);
+            Assert.True(music.isPlaying && music.clip == first);
+            sound.MusicVolume = 0.5f;
+            Assert.Equal(0.5f, music.volume);
+            sound.SwitchMusic(second, true, 2f);
+            EngineLoop.StepUntil(() => Time.time > 0.5f);
+            Assert.InRange(music.volume, 0f, 0.3f);
+            Assert.Same(first, music.clip);
+            EngineLoop.StepUntil(() => Time.time > 2.1f);
+            Assert.Same(second, music.clip);
+            Assert.InRange(music.volume, 0.45f, 0.55f);
+            sound.StopMusic();
+            Assert.False(music.isPlaying);
+            Assert.True(sound.IsStopMusic);
+        }
+
+        [Fact]
+        public void ScheduleCallsItsLuaFunctionOnTimeUntilUnscheduled()
+        {
+            StartLua(Recorder);
+            var go = new GameObject("Ticker");
+
+            int handle = go.Schedule(0.5f, 7f, Handler("tick"));
+            go.ScheduleOnce(0.25f, Handler("once"));
+            EngineLoop.StepUntil(() => Time.time >= 1.1f);
+            Assert.Equal("once tick tick", System.Text.RegularExpressions.Regex.Replace(Log(), ":[^ ]*", ""));
+            go.Unschedule(handle);
+            EngineLoop.StepUntil(() => Time.time >= 2f);
+            Assert.Equal("", Log());
+        }
+
+        [Fact]
+        public void TransitionFadeTweenEndsAtItsTarget()
+        {
+            var fade = new GameObject("Fade", typeof(RectTransform)).AddComponent<TransitionFade>();
+            bool done = false;
+
+            Tween tween = fade.StartTransition(TransitionFade.FADEOUT, TransitionFade.LEFT, 0.5f, Color.black);
+            tween.OnComplete(() => done = true);
+            Assert.True(EngineLoop.StepUntil(() => done));
+
+            Graphic cover = fade.GetComponent<Graphic>();
+            Assert.Equal(1f, cover.color.a);
+            Assert.Equal(Vector2.zero, ((RectTransform)fade.transform).anchoredPosition);
+        }
+
+        [Fact]
+        public void HiddenLongPressButtonListenersFireUntilRemoved()
+        {
+            StartLua(Recorder);
+            var button = new UIHiddenLongPressButton("Hidden", 0, 0, 100, 100, 0.5f, 0f, true);
+            LuaFunction click = Handler("click");
+            button.AddClickListener(click);
+            button.AddPressDownListener(Handler("down"));
+            GameObject go = GameObject.Find("Hidden");
+            EngineLoop.Step();
+
+            ExecuteEvents.Execute(go, Pointer(Vector2.zero), ExecuteEvents.pointerDownHandler);
+            Click(go);
+            Assert.Equal("down click", Log());
+            button.RemoveClickListener(click);
+            button.RemoveAllPressDownListeners();
+            ExecuteEvents.Execute(go, Pointer(Vector2.zero), ExecuteEvents.pointerDownHandler);
+            Click(go);
+            Assert.Equal("", Log());
+        }
+    }
+}
