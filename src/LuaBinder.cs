@@ -32,6 +32,7 @@ public static class LuaBinder
 		Minevex_LuaTouchListenerWrap.Register(L);
 		L.EndModule();
 		L.BeginModule("UnityEngine");
+		UnityEngine_GameObjectWrap.Register(L);
 		UnityEngine_CanvasGroupWrap.Register(L);
 		L.BeginModule("UI");
 		L.BeginModule("Extensions");

@@ -270,11 +270,14 @@ namespace Minevex.Tests
         [Fact]
         public void ScheduleCallsItsLuaFunctionOnTimeUntilUnscheduled()
         {
-            StartLua(Recorder);
+            StartLua(Recorder + @"
+                function Start(go)
+                    go:ScheduleOnce(0.25, Record('once'))
+                    return go:Schedule(0.5, 7, Record('tick'))
+                end");
             var go = new GameObject("Ticker");
 
-            int handle = go.Schedule(0.5f, 7f, Handler("tick"));
-            go.ScheduleOnce(0.25f, Handler("once"));
+            int handle = (int)(double)LuaManager.Instance.CallFunction("Start", go)[0];
             EngineLoop.StepUntil(() => Time.time >= 1.1f);
             Assert.Equal("once tick tick", System.Text.RegularExpressions.Regex.Replace(Log(), ":[^ ]*", ""));
             go.Unschedule(handle);

@@ -59,11 +59,11 @@ namespace UnityEngine
         }
 
         /// <summary>Calls a Unity message on a component if it has it; an IEnumerator result runs as a coroutine.</summary>
-        internal static void Send(Component c, string message, object arg = null)
+        internal static bool Send(Component c, string message, object arg = null)
         {
-            if (!(c is MonoBehaviour mb)) return;
+            if (!(c is MonoBehaviour mb)) return false;
             MethodInfo m = FindMethod(c.GetType(), message);
-            if (m == null) return;
+            if (m == null) return false;
             try
             {
                 object r = m.Invoke(c, m.GetParameters().Length == 0 ? null : new[] { arg });
@@ -73,6 +73,7 @@ namespace UnityEngine
             {
                 Debug.LogException(e.InnerException ?? e);
             }
+            return true;
         }
 
         internal static void Awake(Component c)
@@ -205,6 +206,7 @@ namespace UnityEngine
             onEndOfFrame = null;
             quitRequested = false;
             Time.Reset();
+            SceneManagement.SceneManager.Reset();
             Input.Reset();
             DG.Tweening.DOTween.EngineReset();
         }

@@ -8,6 +8,12 @@ using System.Reflection;
 
 namespace UnityEngine
 {
+    public enum SendMessageOptions
+    {
+        RequireReceiver = 0,
+        DontRequireReceiver = 1
+    }
+
     public enum HideFlags
     {
         None = 0,
@@ -331,6 +337,10 @@ namespace UnityEngine
 
         public int layer { get; set; }
 
+        public bool isStatic { get; set; }
+
+        public SceneManagement.Scene scene { get { return SceneManagement.SceneManager.GetActiveScene(); } }
+
         public string tag
         {
             get { return mTag; }
@@ -448,6 +458,12 @@ namespace UnityEngine
 
         public Component[] GetComponents(Type type) { return mComponents.Where(c => !c.mDestroyed && type.IsInstanceOfType(c)).ToArray(); }
 
+        public void GetComponents(Type type, List<Component> results)
+        {
+            results.Clear();
+            results.AddRange(GetComponents(type));
+        }
+
         public T GetComponentInChildren<T>(bool includeInactive = false) { return (T)(object)GetComponentInChildren(typeof(T), includeInactive); }
 
         public Component GetComponentInChildren(Type type, bool includeInactive = false)
@@ -487,21 +503,32 @@ namespace UnityEngine
             return list.ToArray();
         }
 
-        public void SendMessage(string methodName, object value = null)
+        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
         {
-            foreach (Component c in mComponents.ToArray()) EngineLoop.Send(c, methodName, value);
+            bool received = false;
+            foreach (Component c in mComponents.ToArray()) received |= EngineLoop.Send(c, methodName, value);
+            if (!received && options == SendMessageOptions.RequireReceiver)
+            {
+                Debug.LogError("SendMessage " + methodName + " has no receiver!");
+            }
         }
 
-        public void SendMessageUpwards(string methodName, object value = null)
+        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
+
+        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
         {
-            for (Transform t = mTransform; t != null; t = t.parent) t.gameObject.SendMessage(methodName, value);
+            for (Transform t = mTransform; t != null; t = t.parent) t.gameObject.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
         }
 
-        public void BroadcastMessage(string methodName, object value = null)
+        public void SendMessageUpwards(string methodName, SendMessageOptions options) { SendMessageUpwards(methodName, null, options); }
+
+        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
         {
-            SendMessage(methodName, value);
-            foreach (Transform child in mTransform.mChildren.ToArray()) child.gameObject.BroadcastMessage(methodName, value);
+            SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
+            foreach (Transform child in mTransform.mChildren.ToArray()) child.gameObject.BroadcastMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
         }
+
+        public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
 
         /// <summary>An active object by name, or by a path such as "Canvas/Panel" (a leading "/" means from a root).</summary>
         public static GameObject Find(string name)
