@@ -11,6 +11,17 @@ using Minevex;
 public static partial class DelegateFactory
 {
 	/// <summary>
+	/// Makes the delegate of one registered type from a Lua function. flag true binds self, so
+	/// the function is called with the table first.
+	/// </summary>
+	public delegate Delegate DelegateValue(LuaFunction func, LuaTable self, bool flag);
+
+	/// <summary>
+	/// The factories by delegate type, filled by Register and read by CreateDelegate.
+	/// </summary>
+	public static Dictionary<Type, DelegateFactory.DelegateValue> dict = new Dictionary<Type, DelegateFactory.DelegateValue>();
+
+	/// <summary>
 	/// Fills the lookup used by CreateDelegate, keyed by the exact closed delegate type. Generic
 	/// variants such as DOGetter&lt;float&gt; and DOGetter&lt;int&gt; therefore need separate
 	/// entries.

@@ -123,7 +123,7 @@ public class Minevex_NetManagerWrap
 					LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 5);
 					onFinish = (DelegateFactory.CreateDelegate(typeof(Minevex.NetManager.Complete), func) as Minevex.NetManager.Complete);
 				}
-				netManager.Request(method, uri, content, onFinish);
+				netManager.Request(uri, method, content, onFinish);
 				result = 0;
 				return result;
 			}

@@ -13,7 +13,6 @@ using UnityEngine.Events;
 using UnityEngine.UI;
 using UnityEngine.Networking;
 using Google;
-using Google.Impl;
 namespace Minevex
 {
     public class FireBaseSDK : MonoBehaviour

@@ -735,7 +735,7 @@ namespace Minevex
                                 }
                             }
                         }
-                        catch(ThreadAbortException)
+                        catch(ThreadInterruptedException)
                         {
                         }
                     });
@@ -748,7 +748,7 @@ namespace Minevex
                 if (mBGCheckThread != null)
                 {
                     mBGCheck = false;
-                    mBGCheckThread.Abort();
+                    mBGCheckThread.Interrupt();
                     mBGCheckThread = null;
                 }
             }

@@ -3,7 +3,6 @@ using UnityEngine;
 namespace Minevex
 {
     using LitJson;
-    using UnityEngine.Scripting;
 
     public class PayResultCallBack : MonoBehaviour
     {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using HotFix;
 using LuaInterface;
 
 namespace Minevex

@@ -6,7 +6,6 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using UnityEngine.Networking;
-using Pathfinding.Ionic.Zip.Reduced;
 using ICSharpCode.SharpZipLib.Zip;
 using SimpleDiskUtils;
 using TinyJSON;

@@ -1,0 +1,120 @@
+// Stand-in for the Unity player, the host of the game's code: it sets the Application paths, starts the stand-in
+// server (or uses one given), builds the entry scene with "Game" and Main on it, and runs frames until
+// Application.Quit() or --frames N. Hosts the code names (gate.example, ...) reach the stand-in server through the
+// http_proxy setting.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using UnityEngine;
+
+namespace Player
+{
+    public static class Program
+    {
+        const string Usage = "usage: Player [--frames N] [--persistent DIR] [--streaming-assets DIR] [--server http://127.0.0.1:PORT]";
+
+        public static int Main(string[] args)
+        {
+            int frames = -1;
+            string root = FindRoot();
+            string persistent = Path.Combine(Path.GetTempPath(), "minevex-persistent");
+            string streaming = Path.Combine(root, "Assets", "StreamingAssets");
+            string server = null;
+            for (int i = 0; i < args.Length; i++)
+            {
+                string value = i + 1 < args.Length ? args[i + 1] : null;
+                switch (args[i])
+                {
+                    case "--frames": frames = int.Parse(value); i++; break;
+                    case "--persistent": persistent = Path.GetFullPath(value); i++; break;
+                    case "--streaming-assets": streaming = Path.GetFullPath(value); i++; break;
+                    case "--server": server = value; i++; break;
+                    default: Console.Error.WriteLine(Usage); return 2;
+                }
+            }
+            using (Process node = server == null ? StartServer(root, out server) : null)
+            {
+                Environment.SetEnvironmentVariable("http_proxy", server);
+                Environment.SetEnvironmentVariable("no_proxy", "127.0.0.1,localhost");
+                Application.dataPath = Path.Combine(root, "Assets");
+                Application.streamingAssetsPath = streaming;
+                Application.persistentDataPath = persistent;
+                Directory.CreateDirectory(persistent);
+                int ran = Run(frames, true);
+                Console.WriteLine("player: ended after " + ran + " frames");
+                if (node != null && !node.HasExited)
+                {
+                    node.Kill();
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>Builds the entry scene and runs frames (paced to the target frame rate when paced); the count run.</summary>
+        public static int Run(int frames, bool paced)
+        {
+            Scenes.Install();
+            int ran = 0;
+            var clock = Stopwatch.StartNew();
+            while (!EngineLoop.quitRequested && (frames < 0 || ran < frames))
+            {
+                EngineLoop.Step();
+                ran++;
+                if (paced)
+                {
+                    double due = ran * (double)Time.frameStep;
+                    double wait = due - clock.Elapsed.TotalSeconds;
+                    if (wait > 0)
+                    {
+                        Thread.Sleep(TimeSpan.FromSeconds(wait));
+                    }
+                }
+            }
+            EngineLoop.Quit();
+            return ran;
+        }
+
+        /// <summary>The repository's root: the folder holding Minevex.sln, above the program or the current folder.</summary>
+        public static string FindRoot()
+        {
+            foreach (string start in new[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
+            {
+                for (string dir = start; dir != null; dir = Path.GetDirectoryName(dir))
+                {
+                    if (File.Exists(Path.Combine(dir, "Minevex.sln")))
+                    {
+                        return dir;
+                    }
+                }
+            }
+            throw new DirectoryNotFoundException("Minevex.sln not found above " + Directory.GetCurrentDirectory());
+        }
+
+        /// <summary>Starts the stand-in server on a free port of 127.0.0.1; url is where it listens.</summary>
+        public static Process StartServer(string root, out string url)
+        {
+            var info = new ProcessStartInfo("node", "server.js --port 0")
+            {
+                WorkingDirectory = Path.Combine(root, "stubs", "Server"),
+                RedirectStandardOutput = true,
+                UseShellExecute = false
+            };
+            Process node = Process.Start(info);
+            string line;
+            const string ready = "server listening on ";
+            while ((line = node.StandardOutput.ReadLine()) != null && !line.StartsWith(ready))
+            {
+                Console.WriteLine(line);
+            }
+            if (line == null)
+            {
+                throw new InvalidOperationException("the stand-in server did not start");
+            }
+            url = "http://" + line.Substring(ready.Length).Trim();
+            node.OutputDataReceived += (sender, e) => { if (e.Data != null) Console.WriteLine(e.Data); };
+            node.BeginOutputReadLine();
+            return node;
+        }
+    }
+}
