@@ -101,7 +101,7 @@ namespace Minevex
                     foreach(var i in friend) {
                         item[i.Key] = i.Value;
                     }
-                    t[j] = item;
+                    t[j + 1] = item;
                 }
                 OnPrivateMessage.Call(new object[] {t});
                 t.Dispose();

@@ -112,8 +112,14 @@ namespace Player
                 throw new InvalidOperationException("the stand-in server did not start");
             }
             url = "http://" + line.Substring(ready.Length).Trim();
-            node.OutputDataReceived += (sender, e) => { if (e.Data != null) Console.WriteLine(e.Data); };
-            node.BeginOutputReadLine();
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                string more;
+                while ((more = node.StandardOutput.ReadLine()) != null)
+                {
+                    Console.WriteLine(more);
+                }
+            });
             return node;
         }
     }

@@ -17,6 +17,7 @@ namespace Minevex.Tests
         protected EngineTest()
         {
             EngineLoop.Reset();
+            StandIns.SdkStandIns.Reset();
             mTemp = Path.Combine(Path.GetTempPath(), "minevex-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(mTemp);
             Application.persistentDataPath = Path.Combine(mTemp, "persistent");

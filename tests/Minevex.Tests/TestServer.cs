@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -74,6 +75,26 @@ namespace Minevex.Tests
         public void Dispose()
         {
             mListener.Close();
+        }
+    }
+
+    /// <summary>The game's stand-in server (stubs/Server), started for a test on a free port of 127.0.0.1.</summary>
+    sealed class StandInServer : IDisposable
+    {
+        readonly Process mNode;
+
+        public string Url { get; }
+
+        public StandInServer()
+        {
+            mNode = Player.Program.StartServer(Player.Program.FindRoot(), out string url);
+            Url = url;
+        }
+
+        public void Dispose()
+        {
+            mNode.Kill();
+            mNode.Dispose();
         }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for Firebase's app and dependency check (Firebase.FirebaseApp, DependencyStatus, FirebaseException):
-// the dependencies are always available; the check that returns a task answers on a later frame.
+// the dependencies are available unless a test says otherwise; the check that returns a task answers on a later
+// frame.
 using System;
 using System.Threading.Tasks;
 using StandIns;
@@ -16,6 +17,9 @@ namespace Firebase
     {
         static FirebaseApp sDefault;
 
+        /// <summary>For tests (not Firebase's API): what the checks answer, as on a device without the services.</summary>
+        public static DependencyStatus testStatus = DependencyStatus.Available;
+
         FirebaseApp()
         {
         }
@@ -31,13 +35,13 @@ namespace Firebase
 
         public static DependencyStatus CheckDependencies()
         {
-            return DependencyStatus.Available;
+            return testStatus;
         }
 
         public static Task<DependencyStatus> CheckAndFixDependenciesAsync()
         {
             var source = new TaskCompletionSource<DependencyStatus>();
-            SdkStandIns.CompleteLater(source, () => DependencyStatus.Available);
+            SdkStandIns.CompleteLater(source, () => testStatus);
             return source.Task;
         }
 
@@ -49,6 +53,7 @@ namespace Firebase
         internal static void ResetTestState()
         {
             sDefault = null;
+            testStatus = DependencyStatus.Available;
         }
     }
 
