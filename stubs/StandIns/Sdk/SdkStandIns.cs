@@ -35,7 +35,6 @@ namespace StandIns
             Android.GooglePlayBilling.Reset();
             com.adjust.sdk.Adjust.ResetRecords();
             LocalNotification.ResetRecords();
-            CySdk.PlatformGame.ResetTestState();
         }
 
         /// <summary>Runs the action on the main thread during the next frame (from any thread).</summary>
