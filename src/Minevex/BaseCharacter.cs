@@ -113,9 +113,8 @@ namespace Minevex
 
 
         /// <summary>
-        /// Opacity is in 0–255. Any value below 255 adds a fade behaviour, but only a newly added
-        /// one gets the opacity, so an existing fade keeps its old value. 255 or more removes the
-        /// fade.
+        /// Opacity is in 0–255. Any value below 255 adds a fade behaviour if there is none and
+        /// sets its opacity. 255 or more removes the fade.
         /// </summary>
         public virtual void SetOpacity(int opacity)
         {
@@ -125,8 +124,8 @@ namespace Minevex
                 if (fade == null)
                 {
                     fade = mOffsetObj.AddComponent<CharFadeBehaviour>();
-                    fade.Opacity = opacity / 255f;
                 }
+                fade.Opacity = opacity / 255f;
             }
             else
             {

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.IO.Compression;
+using System.Text;
 using UnityEngine;
 using Minevex;
 using Xunit;
@@ -71,6 +72,43 @@ namespace Minevex.Tests
                 using Stream s = zip.CreateEntry(name).Open();
                 s.Write(data);
             }
+        }
+
+        protected static byte[] Text(string s) { return Encoding.UTF8.GetBytes(s); }
+
+        /// <summary>A PNG header of the given size: all that the engine stand-in reads of an image.</summary>
+        protected static byte[] Png(int w, int h)
+        {
+            byte[] b = new byte[33];
+            new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 13, 10, 26, 10, 0, 0, 0, 13, (byte)'I', (byte)'H', (byte)'D', (byte)'R' }.CopyTo(b, 0);
+            b[18] = (byte)(w >> 8); b[19] = (byte)w; b[22] = (byte)(h >> 8); b[23] = (byte)h;
+            return b;
+        }
+
+        /// <summary>The bundle folder layout of a build: the root bundle with the manifest, the bundles, files.txt.</summary>
+        protected static void Bundles(string folder, string filesTxt, params (string bundle, (string, byte[])[] assets)[] bundles)
+        {
+            var manifest = new StringBuilder();
+            foreach (var (bundle, assets) in bundles)
+            {
+                manifest.AppendLine(bundle);
+                Bundle(Path.Combine(folder, bundle), assets);
+            }
+            Bundle(Path.Combine(folder, "StreamingAssets"), ("AssetBundleManifest", Text(manifest.ToString())));
+            File.WriteAllText(Path.Combine(folder, "files.txt"), filesTxt);
+        }
+
+        /// <summary>ResourceManager and ThreadManager on "Game", with the bundle places and files.txt read.</summary>
+        protected static ResourceManager InitResources()
+        {
+            var game = GameObject.Find("Game") ?? new GameObject("Game");
+            var res = game.AddComponent<ResourceManager>();
+            res.SetInstance();
+            game.AddComponent<ThreadManager>().SetInstance();
+            bool done = false;
+            res.InitResPlace(() => done = true);
+            Assert.True(EngineLoop.StepUntil(() => done));
+            return res;
         }
     }
 }
