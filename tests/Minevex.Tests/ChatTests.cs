@@ -8,7 +8,6 @@ namespace Minevex.Tests
         [Fact]
         public void SocketIOAuthenticatesJoinsBroadcastsAndDeliversPrivateMessages()
         {
-            using var server = new StandInServer();
             StartLua(@"
                 local seen = {}
                 function Log() local s = table.concat(seen, ' ') seen = {} return s end
@@ -22,8 +21,8 @@ namespace Minevex.Tests
                     return chat
                 end");
             var lua = LuaManager.Instance;
-            object alice = lua.CallFunction("Open", server.Url, "alice")[0];
-            object bob = lua.CallFunction("Open", server.Url, "bob")[0];
+            object alice = lua.CallFunction("Open", StandInServer.Url, "alice")[0];
+            object bob = lua.CallFunction("Open", StandInServer.Url, "bob")[0];
             string log = "";
             bool Seen(params string[] parts)
             {

@@ -22,6 +22,7 @@ namespace Minevex.Tests
             mTemp = Path.Combine(Path.GetTempPath(), "minevex-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(mTemp);
             Application.persistentDataPath = Path.Combine(mTemp, "persistent");
+            Directory.CreateDirectory(Application.persistentDataPath);
             Application.dataPath = Path.Combine(mTemp, "Assets");
             Application.streamingAssetsPath = Path.Combine(mTemp, "Assets", "StreamingAssets");
         }

@@ -78,23 +78,31 @@ namespace Minevex.Tests
         }
     }
 
-    /// <summary>The game's stand-in server (stubs/Server), started for a test on a free port of 127.0.0.1.</summary>
-    sealed class StandInServer : IDisposable
+    /// <summary>
+    /// The game's stand-in server (stubs/Server), started once for the test run on a free port of 127.0.0.1. As in the
+    /// player, the hosts the code names reach it through http_proxy, set before any request is made.
+    /// </summary>
+    static class StandInServer
     {
-        readonly Process mNode;
+        public static string Url { get; private set; }
 
-        public string Url { get; }
-
-        public StandInServer()
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Start()
         {
-            mNode = Player.Program.StartServer(Player.Program.FindRoot(), out string url);
+            string root = Player.Program.FindRoot();
+            Process node = Player.Program.StartServer(root, System.IO.Path.Combine(root, "Assets", "StreamingAssets"), out string url);
             Url = url;
+            Environment.SetEnvironmentVariable("http_proxy", url);
+            Environment.SetEnvironmentVariable("no_proxy", "127.0.0.1,localhost");
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => node.Kill();
         }
 
-        public void Dispose()
+        /// <summary>Changes the server's settings (maintenance, notice, bad_crc, min_app_version ...); null restores a default.</summary>
+        public static void Set(string json)
         {
-            mNode.Kill();
-            mNode.Dispose();
+            using var http = new System.Net.Http.HttpClient();
+            var response = http.PostAsync(Url + "/test/settings", new System.Net.Http.StringContent(json, System.Text.Encoding.UTF8, "application/json")).Result;
+            response.EnsureSuccessStatusCode();
         }
     }
 }

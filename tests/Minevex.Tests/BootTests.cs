@@ -1,0 +1,152 @@
+using System.IO;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Minevex.Tests
+{
+    /// <summary>The program's start in the stand-in player's scenes, on the project's own Assets, against the stand-in server.</summary>
+    public class BootTests : EngineTest
+    {
+        const string Defaults = "{\"maintenance\": null, \"notice\": \"\", \"bad_crc\": false, \"min_app_version\": \"1.0.0\"}";
+
+        public BootTests()
+        {
+            string root = Player.Program.FindRoot();
+            Application.dataPath = Path.Combine(root, "Assets");
+            Application.streamingAssetsPath = Path.Combine(root, "Assets", "StreamingAssets");
+        }
+
+        public override void Dispose()
+        {
+            StandInServer.Set(Defaults);
+            LuaManager.Instance?.LuaState?.Dispose();
+            base.Dispose();
+        }
+
+        /// <summary>Runs frames until the popup layer shows a popup whose text holds the given words; that popup.</summary>
+        static GameObject AwaitPopup(string words)
+        {
+            GameObject found = null;
+            Assert.True(EngineLoop.StepUntil(() =>
+            {
+                Transform layer = HierarchyManager.Instance?.TopPopup?.transform;
+                for (int i = 0; layer != null && i < layer.childCount; i++)
+                {
+                    foreach (Text text in layer.GetChild(i).GetComponentsInChildren<Text>())
+                    {
+                        if (text.text != null && text.text.Contains(words))
+                        {
+                            found = layer.GetChild(i).gameObject;
+                        }
+                    }
+                }
+                return found != null;
+            }, 30f));
+            return found;
+        }
+
+        static void ClickOk(GameObject popup)
+        {
+            EngineLoop.Step();
+            Button ok = popup.GetComponent<Popup>().btnOk;
+            ExecuteEvents.Execute(ok.gameObject, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
+        }
+
+        static void AwaitStartFinished()
+        {
+            Assert.True(EngineLoop.StepUntil(Player.Program.StartFinished, 30f));
+        }
+
+        [Fact]
+        public void FacadeStartUpSetsEveryManager()
+        {
+            new GameObject("Game");
+
+            Facade.StartUp();
+
+            ManagerBase[] managers = { LocalizationManager.Instance, LuaManager.Instance, HierarchyManager.Instance, UIManager.Instance,
+                SoundManager.Instance, TimerManager.Instance, NetManager.Instance, ResourceManager.Instance, UpdateManager.Instance,
+                ThreadManager.Instance, GameManager.Instance, InputManager.Instance };
+            Assert.All(managers, m => Assert.Same(GameObject.Find("Game"), m.gameObject));
+        }
+
+        [Fact]
+        public void TheBootUpdatesShowsTheNoticeAndStartsLua()
+        {
+            StandInServer.Set("{\"notice\": \"Welcome back\"}");
+            float progress = 0f;
+
+            Player.Scenes.Install();
+            Assert.True(EngineLoop.StepUntil(() =>
+            {
+                ProgressBar bar = GameObject.Find("loading_2/ProgressBar/Progress")?.GetComponent<ProgressBar>();
+                progress = bar != null ? Mathf.Max(progress, bar.value) : progress;
+                return GameObject.Find("Scene") != null;
+            }, 30f));
+            ClickOk(AwaitPopup("Welcome back"));
+            AwaitStartFinished();
+
+            Assert.Equal(1f, progress);
+            Assert.False(File.Exists(Application.persistentDataPath + "/updating"));
+            Assert.Equal("Hello from update 2.", ResourceManager.Instance.LoadString("Package/update/hello.txt").Trim());
+            Assert.NotNull(LuaManager.Instance.LuaState.GetTable("LuaApp"));
+        }
+
+        [Fact]
+        public void ASecondStartAtTheNewVersionDownloadsNothing()
+        {
+            Player.Scenes.Install();
+            AwaitStartFinished();
+            EngineLoop.Reset();
+            bool downloading = false;
+
+            Player.Scenes.Install();
+            Assert.True(EngineLoop.StepUntil(() =>
+            {
+                downloading |= GameObject.Find("loading_2/ProgressBar") != null;
+                return Player.Program.StartFinished();
+            }, 30f));
+
+            Assert.False(downloading);
+            Assert.Equal("Hello from update 2.", ResourceManager.Instance.LoadString("Package/update/hello.txt").Trim());
+        }
+
+        [Fact]
+        public void MaintenanceShowsItsTextAndAsksAgainOnConfirm()
+        {
+            StandInServer.Set("{\"maintenance\": \"Back at noon\"}");
+
+            Player.Scenes.Install();
+            GameObject popup = AwaitPopup("Back at noon");
+            StandInServer.Set("{\"maintenance\": null}");
+            ClickOk(popup);
+
+            Assert.True(EngineLoop.StepUntil(() => GameObject.Find("loading_2") != null, 30f));
+        }
+
+        [Fact]
+        public void APackageFailingItsCrcIsRetriedThenReported()
+        {
+            StandInServer.Set("{\"bad_crc\": true}");
+
+            Player.Scenes.Install();
+
+            AwaitPopup("-1");
+            Assert.False(Directory.Exists(Application.persistentDataPath + "/bundles/package/update.unity3d"));
+        }
+
+        [Fact]
+        public void AnAppUpdateOpensItsUrlAndQuits()
+        {
+            StandInServer.Set("{\"min_app_version\": \"9.0.0\"}");
+
+            Player.Scenes.Install();
+            ClickOk(AwaitPopup("發現新版本"));
+
+            Assert.Equal("http://lobby.example/minevex/download", Application.lastOpenedURL);
+            Assert.True(EngineLoop.quitRequested);
+        }
+    }
+}

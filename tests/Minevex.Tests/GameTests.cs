@@ -1,0 +1,209 @@
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using DG.Tweening;
+using LuaInterface;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Minevex.Tests
+{
+    /// <summary>GameManager started as the program starts it (Main on "Game"), in designer mode, on the project's own Assets.</summary>
+    public class GameTests : EngineTest
+    {
+        public GameTests()
+        {
+            string root = Player.Program.FindRoot();
+            Application.dataPath = Path.Combine(root, "Assets");
+            Application.streamingAssetsPath = Path.Combine(root, "Assets", "StreamingAssets");
+            UnityEngine.SceneManagement.SceneManager.builders["update"] = Player.Scenes.Update;
+            Player.Scenes.MainScene();
+            new GameObject("Game").AddComponent<Main>().designerMode = true;
+        }
+
+        public override void Dispose()
+        {
+            LuaManager.Instance?.LuaState?.Dispose();
+            Config.DESIGNER_MODE = false;
+            base.Dispose();
+        }
+
+        static GameManager Started()
+        {
+            Assert.True(EngineLoop.StepUntil(() => GameManager.Instance != null && GameManager.Instance.Started && GameObject.Find("loading") == null));
+            return GameManager.Instance;
+        }
+
+        static void Click(GameObject popup, string button)
+        {
+            EngineLoop.Step();
+            ExecuteEvents.Execute(popup.transform.Find(button).gameObject, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
+        }
+
+        static GameObject LastPopup()
+        {
+            Transform layer = HierarchyManager.Instance.TopPopup.transform;
+            return layer.GetChild(layer.childCount - 1).gameObject;
+        }
+
+        [Fact]
+        public void PopupsShowTheirTextAndRunTheirHandlers()
+        {
+            GameManager game = Started();
+            string said = "";
+
+            game.ShowHintPopup("hint text", () => said += "hint ");
+            GameObject hint = LastPopup();
+            Assert.Equal("hint text", hint.transform.Find("ImgMain/TxtMainInfo").GetComponent<Text>().text);
+            Click(hint, "ImgMain/BtnOk");
+            game.ShowConfirmPopup("sure?", ok => said += "confirm:" + ok + " ");
+            Click(LastPopup(), "ImgMain/BtnOk");
+            game.ShowConfirmPopup("sure?", ok => said += "confirm:" + ok + " ");
+            Click(LastPopup(), "ImgMain/BtnCancel");
+            game.ShowNoticePopup("notice text", () => said += "notice");
+            GameObject notice = LastPopup();
+            Assert.Equal("notice text", notice.transform.Find("ImgBG/ImgMain/ScrList/TxtMemoir").GetComponent<Text>().text);
+            Click(notice, "ImgBG/ImgMain/BtnOk");
+
+            Assert.Equal("hint confirm:True confirm:False notice", said);
+        }
+
+        [Fact]
+        public void ChannelCallGetHostPostsTheVersionAndHandsOnTheHost()
+        {
+            GameManager game = Started();
+            string posted = null;
+            string status = "1";
+            using var server = new TestServer(ctx =>
+            {
+                posted = TestServer.Body(ctx);
+                TestServer.Reply(ctx, "{\"host\":{\"host\":\"http://127.0.0.1\",\"port\":\"8601\",\"resource_url\":\"http://cdn1;http://cdn2\",\"serverid\":3,\"status\":" + status + ",\"desp\":\"closed for maintenance\"}}");
+            });
+            string[] got = null;
+
+            game.ChannelCallGetHost(server.Url + "/gm37/gethost", "1.2.3", (host, port, cdn, info) => got = new[] { host, port, cdn, info });
+            Assert.True(EngineLoop.StepUntil(() => got != null));
+            Assert.Equal("version=1.2.3", posted);
+            Assert.Equal(new[] { "http://127.0.0.1", "8601", "http://cdn1;http://cdn2", null }, got);
+            Assert.Equal(3, game.ServerId);
+
+            status = "-1";
+            got = null;
+            game.ChannelCallGetHost(server.Url + "/gm37/gethost", "1.2.3", (host, port, cdn, info) => got = new[] { host, port, cdn, info });
+            Assert.True(EngineLoop.StepUntil(() => got != null));
+            Assert.Equal("closed for maintenance", got[3]);
+        }
+
+        [Fact]
+        public void QuitAfterInitAsksOnceThenQuits()
+        {
+            Started();
+            bool inited = false;
+            Channel.Instance.Init((ok, msg) => inited = ok);
+            Assert.True(EngineLoop.StepUntil(() => inited));
+            int popups = HierarchyManager.Instance.TopPopup.transform.childCount;
+
+            Channel.Instance.Quit(false);
+            Channel.Instance.Quit(false);
+            Assert.Equal(popups + 1, HierarchyManager.Instance.TopPopup.transform.childCount);
+            Click(LastPopup(), "ImgMain/BtnCancel");
+            Assert.False(EngineLoop.quitRequested);
+            Channel.Instance.Quit(true);
+            Click(LastPopup(), "ImgMain/BtnOk");
+            Assert.True(EngineLoop.quitRequested);
+        }
+
+        [Fact]
+        public void FrameRateIsSixtyOnlyWhileAVisibleTweenPlays()
+        {
+            Started();
+            EngineLoop.Step();
+            Assert.Equal(30, Application.targetFrameRate);
+
+            var box = new GameObject("Box");
+            box.transform.DOScale(2f, 1f).SetTarget(box);
+            EngineLoop.Step();
+            EngineLoop.Step();
+            Assert.Equal(60, Application.targetFrameRate);
+            box.SetActive(false);
+            EngineLoop.Step();
+            Assert.Equal(30, Application.targetFrameRate);
+            box.transform.DOLocalMove(Vector3.one, 1f).SetLoops(-1).SetTarget("not a game object");
+            EngineLoop.Step();
+            Assert.Equal(30, Application.targetFrameRate);
+        }
+
+        [Fact]
+        public void GetDeltaTimeAveragesTheRecordedFrames()
+        {
+            GameManager game = Started();
+
+            for (int i = 0; i < 10; i++)
+            {
+                EngineLoop.Step();
+            }
+
+            Assert.InRange(game.GetDeltaTime(), 1f / 60f, 1f / 30f);
+        }
+
+        [Fact]
+        public void OnResumeReachesLuaOnlyAfterTheStart()
+        {
+            EngineLoop.StepUntil(() => LuaManager.Instance != null);
+            EngineLoop.SendToAll("OnApplicationFocus", false);
+            EngineLoop.SendToAll("OnApplicationFocus", true);
+            Started();
+            File.WriteAllText(Path.Combine(mTemp, "probe.lua"), "resumed = 0 function LuaApp:OnResume() resumed = resumed + 1 end");
+            LuaFileUtils.Instance.beZip = false;
+            LuaState lua = LuaManager.Instance.LuaState;
+            lua.AddSearchPath(mTemp);
+            lua.DoFile("probe.lua");
+            LuaFileUtils.Instance.beZip = true;
+
+            EngineLoop.SendToAll("OnApplicationFocus", true);
+            EngineLoop.SendToAll("OnApplicationFocus", false);
+            EngineLoop.SendToAll("OnApplicationFocus", true);
+
+            Assert.Equal(1.0, lua.GetTable("_G")["resumed"]);
+        }
+
+        [Fact]
+        public void ResumeStopsTheBackgroundCounter()
+        {
+            GameManager game = Started();
+            FieldInfo field = typeof(GameManager).GetField("mBGCheckThread", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            EngineLoop.SendToAll("OnApplicationPause", true);
+            var counter = (Thread)field.GetValue(game);
+            Assert.True(counter.IsAlive);
+            EngineLoop.SendToAll("OnApplicationPause", false);
+
+            Assert.True(counter.Join(2000));
+            Assert.Null(field.GetValue(game));
+        }
+
+        [Fact]
+        public void ClearUpdateBundlesAfterConfirmRemovesTheDownloadsAndRestartsTheUpdate()
+        {
+            GameManager game = Started();
+            Directory.CreateDirectory(Application.persistentDataPath + "/bundles/package");
+            Directory.CreateDirectory(Application.persistentDataPath + "/download");
+            File.WriteAllText(Application.persistentDataPath + "/updating", "2");
+
+            LuaHelper.ClearUpdateBundles();
+            Click(LastPopup(), "ImgMain/BtnCancel");
+            Assert.True(Directory.Exists(Application.persistentDataPath + "/bundles"));
+            LuaHelper.ClearUpdateBundles();
+            Click(LastPopup(), "ImgMain/BtnOk");
+
+            Assert.False(Directory.Exists(Application.persistentDataPath + "/bundles"));
+            Assert.False(Directory.Exists(Application.persistentDataPath + "/download"));
+            Assert.False(File.Exists(Application.persistentDataPath + "/updating"));
+            Assert.False(game.Started);
+            EngineLoop.Step();
+            Assert.NotNull(GameObject.Find("loading_2"));
+        }
+    }
+}
