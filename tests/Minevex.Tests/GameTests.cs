@@ -116,6 +116,28 @@ namespace Minevex.Tests
         }
 
         [Fact]
+        public void ATapPlacesTheTapEffectAndTheBackKeyAsksToQuit()
+        {
+            Started();
+            Channel.Instance.Init((ok, msg) => { });
+            EngineLoop.Step();
+            Transform effects = HierarchyManager.Instance.TopEffect.transform;
+            int popups = HierarchyManager.Instance.TopPopup.transform.childCount;
+
+            Input.SetMouse(new Vector2(640, 360), true);
+            Input.SetMouse(new Vector2(640, 360), false);
+            Input.PressKey(KeyCode.Escape);
+            for (int i = 0; i < 4; i++)
+            {
+                EngineLoop.Step();
+            }
+
+            Assert.Equal(1, effects.childCount);
+            Assert.True(effects.GetChild(0).GetComponent<SkeletonAnimation>().ignoreTimeScale);
+            Assert.Equal(popups + 1, HierarchyManager.Instance.TopPopup.transform.childCount);
+        }
+
+        [Fact]
         public void FrameRateIsSixtyOnlyWhileAVisibleTweenPlays()
         {
             Started();

@@ -64,6 +64,31 @@ namespace Minevex.Tests
         }
 
         [Fact]
+        public void ScaleModeReachesCamerasAndCanvases()
+        {
+            var cam = new GameObject("Cam").AddComponent<Camera>();
+            DisplayHelper.AddCamera(cam);
+            var canvas = new GameObject("UI", typeof(RectTransform), typeof(CanvasScaler)) { tag = "Canvas" };
+            new GameObject("Game").AddComponent<HierarchyManager>();
+
+            DisplayHelper.ScaleMode = DisplayHelper.AutoScale.FIXED_HEIGHT;
+            EngineLoop.Step();
+            Assert.Equal(1f, canvas.GetComponent<CanvasScaler>().matchWidthOrHeight);
+            Assert.Equal(3.6f, cam.orthographicSize, 3);
+            Screen.width = 2160;
+            Screen.height = 1080;
+            DisplayHelper.ScaleMode = DisplayHelper.AutoScale.FIXED_WIDTH;
+            EngineLoop.Step();
+            Assert.Equal(0f, canvas.GetComponent<CanvasScaler>().matchWidthOrHeight);
+            Assert.Equal(3.2f, cam.orthographicSize, 3);
+
+            DisplayHelper.RemoveCamera(cam);
+            Screen.width = 1280;
+            Screen.height = 720;
+            DisplayHelper.ScaleMode = DisplayHelper.AutoScale.FIXED_WIDTH;
+        }
+
+        [Fact]
         public void CreatePopupPutsTheViewUnderThePopupLayerAndItsButtonsFire()
         {
             HierarchyManager h = MainScene();
