@@ -52,16 +52,7 @@ namespace DG.Tweening
 
         internal void DoJoin(Tween t) { DoInsert(mLastStart, t); }
 
-        internal void DoPrepend(Tween t)
-        {
-            if (t == null || t.mParent != null || !t.mActive) return;
-            Shift(ChildDuration(t));
-            DoInsert(0f, t);
-        }
-
         internal void DoAppendInterval(float interval) { mDuration += Math.Max(0f, interval); }
-
-        internal void DoPrependInterval(float interval) { Shift(Math.Max(0f, interval)); }
 
         internal void DoInsertCallback(float atPosition, TweenCallback callback)
         {
@@ -73,12 +64,6 @@ namespace DG.Tweening
         internal void DoAppendCallback(TweenCallback callback) { DoInsertCallback(mDuration, callback); }
 
         internal void DoPrependCallback(TweenCallback callback) { DoInsertCallback(0f, callback); }
-
-        void Shift(float by)
-        {
-            foreach (Item item in mItems) item.start += by;
-            mDuration += by;
-        }
 
         internal override void Apply(float position, int loop, bool goingBack, bool fresh)
         {

@@ -194,28 +194,6 @@ namespace DG.Tweening
             }
         }
 
-        internal void Restart(bool includeDelay)
-        {
-            if (!mActive) return;
-            mComplete = false;
-            mCompletedLoops = 0;
-            mAppliedLoop = -1;
-            mTime = includeDelay ? 0f : mDelay;
-            if (mStartedUp) ApplyLoop(0f, 0);
-            mPlaying = true;
-        }
-
-        internal void Rewind(bool includeDelay)
-        {
-            if (!mActive) return;
-            mComplete = false;
-            mCompletedLoops = 0;
-            mAppliedLoop = -1;
-            mTime = includeDelay ? 0f : mDelay;
-            if (mStartedUp) ApplyLoop(0f, 0);
-            mPlaying = false;
-        }
-
         /// <summary>Jumps to the end, calling what it passes; a tween with infinite loops has no end and stays.</summary>
         internal void Complete()
         {

@@ -17,12 +17,6 @@ namespace DG.Tweening
             return t;
         }
 
-        public static T SetDelay<T>(this T t, float delay) where T : Tween
-        {
-            t.mDelay = System.Math.Max(0f, delay);
-            return t;
-        }
-
         /// <summary>loops -1 repeats for ever.</summary>
         public static T SetLoops<T>(this T t, int loops) where T : Tween
         {
@@ -36,12 +30,6 @@ namespace DG.Tweening
             return t.SetLoops(loops);
         }
 
-        public static T SetId<T>(this T t, object id) where T : Tween
-        {
-            t.id = id;
-            return t;
-        }
-
         public static T SetTarget<T>(this T t, object target) where T : Tween
         {
             t.target = target;
@@ -49,52 +37,16 @@ namespace DG.Tweening
         }
 
         /// <summary>true: the tween runs on unscaled time, whatever Time.timeScale is.</summary>
-        public static T SetUpdate<T>(this T t, bool isIndependentUpdate) where T : Tween
-        {
-            t.mIndependentUpdate = isIndependentUpdate;
-            return t;
-        }
-
-        public static T SetAutoKill<T>(this T t, bool autoKillOnCompletion = true) where T : Tween
-        {
-            t.mAutoKill = autoKillOnCompletion;
-            return t;
-        }
-
         /// <summary>The end value is taken as an offset from the start value.</summary>
-        public static T SetRelative<T>(this T t, bool isRelative = true) where T : Tween
-        {
-            t.mRelative = isRelative;
-            return t;
-        }
-
-        public static T OnStart<T>(this T t, TweenCallback action) where T : Tween
-        {
-            t.onStart = action;
-            return t;
-        }
-
         public static T OnUpdate<T>(this T t, TweenCallback action) where T : Tween
         {
             t.onUpdate = action;
             return t;
         }
 
-        public static T OnStepComplete<T>(this T t, TweenCallback action) where T : Tween
-        {
-            t.onStepComplete = action;
-            return t;
-        }
-
         public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween
         {
             t.onComplete = action;
-            return t;
-        }
-
-        public static T OnKill<T>(this T t, TweenCallback action) where T : Tween
-        {
-            t.onKill = action;
             return t;
         }
 
@@ -110,12 +62,6 @@ namespace DG.Tweening
             return s;
         }
 
-        public static Sequence Prepend(this Sequence s, Tween t)
-        {
-            s.DoPrepend(t);
-            return s;
-        }
-
         public static Sequence Insert(this Sequence s, float atPosition, Tween t)
         {
             s.DoInsert(atPosition, t);
@@ -125,12 +71,6 @@ namespace DG.Tweening
         public static Sequence AppendInterval(this Sequence s, float interval)
         {
             s.DoAppendInterval(interval);
-            return s;
-        }
-
-        public static Sequence PrependInterval(this Sequence s, float interval)
-        {
-            s.DoPrependInterval(interval);
             return s;
         }
 
@@ -161,33 +101,11 @@ namespace DG.Tweening
             return t;
         }
 
-        public static T Pause<T>(this T t) where T : Tween
-        {
-            t.mPlaying = false;
-            return t;
-        }
-
         public static void Kill(this Tween t, bool complete = false) { t.Kill(complete); }
 
         public static void Complete(this Tween t) { t.Complete(); }
 
-        public static void Restart(this Tween t, bool includeDelay = true) { t.Restart(includeDelay); }
-
-        public static void Rewind(this Tween t, bool includeDelay = true) { t.Rewind(includeDelay); }
-
-        public static bool IsActive(this Tween t) { return t.mActive; }
-
-        public static bool IsPlaying(this Tween t) { return t.IsPlaying; }
-
-        public static bool IsComplete(this Tween t) { return t.mComplete; }
-
         /// <summary>The duration of one loop, or of all loops (infinity for infinite loops); the delay is not counted.</summary>
-        public static float Duration(this Tween t, bool includeLoops = true)
-        {
-            if (!includeLoops) return t.mDuration;
-            return t.mLoops < 0 ? float.PositiveInfinity : t.mDuration * t.mLoops;
-        }
-
         public static float Elapsed(this Tween t, bool includeLoops = true) { return t.Elapsed(includeLoops); }
 
         public static int Loops(this Tween t) { return t.mLoops; }
