@@ -247,6 +247,47 @@ namespace Minevex.Tests
         }
 
         [Fact]
+        public void LoopScrollRectKeepsCellsOnlyForTheVisibleItems()
+        {
+            var view = new GameObject("List", typeof(RectTransform)).GetComponent<RectTransform>();
+            view.sizeDelta = new Vector2(200, 100);
+            var content = new GameObject("Content", typeof(RectTransform)).GetComponent<RectTransform>();
+            content.SetParent(view, false);
+            content.anchorMin = content.anchorMax = content.pivot = new Vector2(0.5f, 1f);
+            view.gameObject.SetActive(false);
+            var loop = view.gameObject.AddComponent<LoopVerticalScrollRect>();
+            loop.content = content;
+            loop.totalCount = 20;
+            loop.itemInstance = i =>
+            {
+                var item = new GameObject("Item" + i, typeof(RectTransform), typeof(LayoutElement));
+                item.GetComponent<LayoutElement>().preferredHeight = 30;
+                return item;
+            };
+            view.gameObject.SetActive(true);
+
+            loop.RefillCells();
+            EngineLoop.Step();
+            Assert.Equal(new[] { "Item0", "Item1", "Item2", "Item3" }, Names(content));
+            content.anchoredPosition += new Vector2(0, 300);
+            EngineLoop.Step();
+            EngineLoop.Step();
+
+            Assert.Equal(new[] { "Item9", "Item10", "Item11", "Item12", "Item13" }, Names(content));
+            Assert.Equal(30f, content.anchoredPosition.y, 3);
+        }
+
+        static string[] Names(Transform parent)
+        {
+            var names = new string[parent.childCount];
+            for (int i = 0; i < names.Length; i++)
+            {
+                names[i] = parent.GetChild(i).name;
+            }
+            return names;
+        }
+
+        [Fact]
         public void ListLayoutGroupEnterAnimationEndsInItsLuaCallback()
         {
             StartLua(Recorder);
