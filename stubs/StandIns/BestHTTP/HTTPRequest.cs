@@ -53,10 +53,5 @@ namespace BestHTTP
         {
             mHeaders.Add(new KeyValuePair<string, string>(name, value));
         }
-
-        public HTTPRequest Send()
-        {
-            return HTTPManager.SendRequest(this);
-        }
     }
 }

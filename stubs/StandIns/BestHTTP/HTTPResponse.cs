@@ -16,6 +16,5 @@ namespace BestHTTP
         public string Message { get; private set; }
         public byte[] Data { get; private set; }
         public string DataAsText { get { return Data == null ? null : Encoding.UTF8.GetString(Data); } }
-        public bool IsSuccess { get { return StatusCode >= 200 && StatusCode < 300; } }
     }
 }

@@ -84,11 +84,6 @@ namespace DG.Tweening
             return Make(getter, setter, endValue, duration, Vector3.LerpUnclamped, (a, b) => a + b);
         }
 
-        public static TweenerCore<Color, Color, NoOptions> To(DOGetter<Color> getter, DOSetter<Color> setter, Color endValue, float duration)
-        {
-            return Make(getter, setter, endValue, duration, (a, b, x) => a + (b - a) * x, (a, b) => a + b);
-        }
-
         public static Sequence Sequence()
         {
             return Register(new Sequence());
@@ -104,45 +99,6 @@ namespace DG.Tweening
         public static int TotalPlayingTweens()
         {
             return sTweens.FindAll(t => t.mParent == null && t.IsPlaying).Count;
-        }
-
-        static bool Matches(Tween t, object targetOrId)
-        {
-            return targetOrId != null && (ReferenceEquals(t.target, targetOrId) || Equals(t.id, targetOrId));
-        }
-
-        /// <summary>Kills the tweens with this target or id (completing them first if asked); returns how many.</summary>
-        public static int Kill(object targetOrId, bool complete = false)
-        {
-            int n = 0;
-            foreach (Tween t in sTweens.ToArray())
-            {
-                if (t.mActive && t.mParent == null && Matches(t, targetOrId))
-                {
-                    t.Kill(complete);
-                    n++;
-                }
-            }
-            return n;
-        }
-
-        public static int KillAll(bool complete = false)
-        {
-            int n = 0;
-            foreach (Tween t in sTweens.ToArray())
-            {
-                if (t.mActive && t.mParent == null)
-                {
-                    t.Kill(complete);
-                    n++;
-                }
-            }
-            return n;
-        }
-
-        public static bool IsTweening(object targetOrId, bool alsoCheckIfIsPlaying = false)
-        {
-            return sTweens.Exists(t => t.mActive && t.mParent == null && Matches(t, targetOrId) && (!alsoCheckIfIsPlaying || t.IsPlaying));
         }
     }
 }

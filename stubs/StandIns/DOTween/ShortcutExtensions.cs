@@ -58,10 +58,5 @@ namespace DG.Tweening
                 target.color = c;
             }, endValue, duration).SetTarget(target);
         }
-
-        public static TweenerCore<Color, Color, NoOptions> DOColor(this Graphic target, Color endValue, float duration)
-        {
-            return DOTween.To(() => target.color, c => target.color = c, endValue, duration).SetTarget(target);
-        }
     }
 }

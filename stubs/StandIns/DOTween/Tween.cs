@@ -42,7 +42,6 @@ namespace DG.Tweening
         internal const float Epsilon = 0.0001f;
 
         public object target;
-        public object id;
         public float easeOvershootOrAmplitude = 1.70158f;
         public float easePeriod;
         public TweenCallback onStart;

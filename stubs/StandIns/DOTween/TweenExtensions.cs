@@ -1,5 +1,5 @@
 // Stand-in for DOTween's TweenSettingsExtensions (settings, callbacks and Sequence building, each returning the
-// tween) and TweenExtensions (control and state: Play, Pause, Kill, Complete, Restart, Rewind, IsPlaying...).
+// tween) and TweenExtensions (control and state: Kill, Elapsed, Loops).
 namespace DG.Tweening
 {
     public static class TweenSettingsExtensions
@@ -11,23 +11,11 @@ namespace DG.Tweening
             return t;
         }
 
-        public static T SetEase<T>(this T t, EaseFunction customEase) where T : Tween
-        {
-            t.mCustomEase = customEase;
-            return t;
-        }
-
         /// <summary>loops -1 repeats for ever.</summary>
         public static T SetLoops<T>(this T t, int loops) where T : Tween
         {
             t.mLoops = loops < 0 ? -1 : System.Math.Max(1, loops);
             return t;
-        }
-
-        public static T SetLoops<T>(this T t, int loops, LoopType loopType) where T : Tween
-        {
-            t.mLoopType = loopType;
-            return t.SetLoops(loops);
         }
 
         public static T SetTarget<T>(this T t, object target) where T : Tween
@@ -95,15 +83,7 @@ namespace DG.Tweening
 
     public static class TweenExtensions
     {
-        public static T Play<T>(this T t) where T : Tween
-        {
-            t.mPlaying = true;
-            return t;
-        }
-
         public static void Kill(this Tween t, bool complete = false) { t.Kill(complete); }
-
-        public static void Complete(this Tween t) { t.Complete(); }
 
         /// <summary>The duration of one loop, or of all loops (infinity for infinite loops); the delay is not counted.</summary>
         public static float Elapsed(this Tween t, bool includeLoops = true) { return t.Elapsed(includeLoops); }

@@ -52,9 +52,6 @@ namespace HedgehogTeam.EasyTouch
         /// <summary>Two fingers: the change of the angle of the line between them since the previous frame, in degrees.</summary>
         public float twistAngle;
 
-        /// <summary>A 3D object under the finger: always null here (the engine stand-in has no physics to pick with).</summary>
-        public GameObject pickedObject;
-
         /// <summary>The topmost UI element under the finger (the EventSystem's raycast), or null.</summary>
         public GameObject pickedUIElement;
 

@@ -12,8 +12,6 @@ namespace Pathfinding
     {
         byte[] mData;
 
-        public byte[] GetData() { return mData; }
-
         public void SetData(byte[] data)
         {
             mData = data;

@@ -16,8 +16,6 @@ namespace Pathfinding
         public string errorLog { get; internal set; } = "";
 
         internal bool mDone;
-
-        public bool IsDone() { return mDone; }
     }
 
     public class ABPath : Path

@@ -10,8 +10,6 @@ public class Seeker : MonoBehaviour
     int mPendingFrame;
     Path mLast;
 
-    public Path GetCurrentPath() { return mPending ?? mLast; }
-
     public bool IsDone() { return mPending == null; }
 
     public Path StartPath(Vector3 start, Vector3 end, OnPathDelegate callback = null)

@@ -1,8 +1,8 @@
 // Stand-in for Spine's AnimationState, TrackEntry, Event and EventData: tracks that play animations on the clock
 // that Update is given (SkeletonAnimation gives it the frame's delta time). An entry fires Start when it becomes
 // current, its events as its time passes them, Complete each time a loop ends (a non-looping one once, when its
-// duration has passed, then End, leaving the track empty unless an entry is queued), and End when it is replaced or
-// cleared. An entry's own callback runs before the state's. Nothing is posed or blended.
+// duration has passed, then End, leaving the track empty), and End when it is replaced. An entry's own callback
+// runs before the state's. Nothing is posed or blended.
 using System;
 using System.Collections.Generic;
 
@@ -134,45 +134,6 @@ namespace Spine
             var entry = new TrackEntry(trackIndex, animation, loop);
             SetCurrent(trackIndex, entry);
             return entry;
-        }
-
-        public TrackEntry AddAnimation(int trackIndex, string animationName, bool loop, float delay)
-        {
-            return AddAnimation(trackIndex, FindAnimation(animationName), loop, delay);
-        }
-
-        /// <summary>
-        /// Queues the animation after the last one on the track. A delay of 0 or less is counted from the end of the
-        /// previous entry's duration; an empty track plays it now.
-        /// </summary>
-        public TrackEntry AddAnimation(int trackIndex, Animation animation, bool loop, float delay)
-        {
-            if (animation == null) throw new ArgumentNullException(nameof(animation));
-            var entry = new TrackEntry(trackIndex, animation, loop);
-            TrackEntry last = GetCurrent(trackIndex);
-            if (last == null)
-            {
-                SetCurrent(trackIndex, entry);
-                return entry;
-            }
-            while (last.mNext != null) last = last.mNext;
-            last.mNext = entry;
-            entry.Delay = delay <= 0f ? Math.Max(0f, last.Animation.Duration + delay) : delay;
-            return entry;
-        }
-
-        public void ClearTracks()
-        {
-            for (int i = 0; i < mTracks.Count; i++) ClearTrack(i);
-        }
-
-        public void ClearTrack(int trackIndex)
-        {
-            TrackEntry current = GetCurrent(trackIndex);
-            if (current == null) return;
-            mTracks[trackIndex] = null;
-            current.mNext = null;
-            FireEnd(current);
         }
 
         /// <summary>Moves every track on by delta seconds (scaled by TimeScale and each entry's TimeScale).</summary>

@@ -66,11 +66,6 @@ namespace Spine
             if (SkeletonData.FindAnimation(toName) == null) throw new ArgumentException("Animation not found: " + toName);
             mMixes[fromName + "\n" + toName] = duration;
         }
-
-        public float GetMix(Animation from, Animation to)
-        {
-            return mMixes.TryGetValue(from.Name + "\n" + to.Name, out float d) ? d : DefaultMix;
-        }
     }
 }
 

@@ -1,6 +1,6 @@
 // Stand-in for Unity's Java bridge on Android (UnityEngine.AndroidJavaClass, AndroidJavaException): there is no
 // Java VM; a class name maps to a stand-in of that Java class, written in C#, which answers its static calls.
-// The billing bridge (StandIns.Android.GooglePlayBilling) is known from the start; RegisterStandIn adds others.
+// The billing bridge (StandIns.Android.GooglePlayBilling) is known from the start.
 // A name with no stand-in fails as a missing Java class does.
 using System;
 using System.Collections.Generic;
@@ -35,18 +35,6 @@ namespace UnityEngine
             }
             if (mStatics == null) throw new AndroidJavaException("java.lang.ClassNotFoundException: " + className);
             mClassName = className;
-        }
-
-        /// <summary>
-        /// For hosts and tests (not Unity's API): a stand-in for a Java class, answering a static method call by
-        /// name with its arguments (null for void). It throws AndroidJavaException for a method it lacks.
-        /// </summary>
-        public static void RegisterStandIn(string className, Func<string, object[], object> staticMethods)
-        {
-            lock (sLock)
-            {
-                sClasses[className] = staticMethods;
-            }
         }
 
         public void CallStatic(string methodName, params object[] args)

@@ -53,8 +53,6 @@ namespace UnityEngine
     {
         public virtual int width { get; set; }
         public virtual int height { get; set; }
-        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
-        public TextureWrapMode wrapMode { get; set; }
     }
 
     public sealed class Texture2D : Texture
@@ -78,8 +76,6 @@ namespace UnityEngine
             height = h;
             return true;
         }
-
-        public byte[] EncodeToPNG() { return mImage; }
 
         public void Apply() { }
 
@@ -136,8 +132,6 @@ namespace UnityEngine
 
         public float length { get; internal set; }
         public int samples { get; internal set; }
-        public int channels { get; internal set; } = 2;
-        public int frequency { get; internal set; } = 44100;
 
         /// <summary>Frees the clip's sample data; the stand-in keeps its bytes, so there is nothing to free.</summary>
         public bool UnloadAudioData() { return true; }
@@ -190,7 +184,6 @@ namespace UnityEngine
         public Texture mainTexture { get; set; }
 
         public void SetFloat(string name, float value) { mProperties[name] = value; }
-        public float GetFloat(string name) { return mProperties.TryGetValue(name, out object v) ? (float)v : 0f; }
         public void SetColor(string name, Color value) { mProperties[name] = value; }
         public Color GetColor(string name) { return mProperties.TryGetValue(name, out object v) ? (Color)v : Color.clear; }
         public void SetColor(int nameID, Color value) { SetColor(Shader.PropertyName(nameID), value); }
@@ -208,7 +201,6 @@ namespace UnityEngine
 
     public class ScriptableObject : Object
     {
-        public static T CreateInstance<T>() where T : ScriptableObject { return (T)Activator.CreateInstance(typeof(T), true); }
     }
 
     /// <summary>An asset whose content is read from the bytes of its file (implemented by stand-in asset types).</summary>
@@ -284,11 +276,6 @@ namespace UnityEngine
     public class AssetBundleRequest : AsyncOperation
     {
         public Object asset { get; internal set; }
-    }
-
-    public class AssetBundleCreateRequest : AsyncOperation
-    {
-        public AssetBundle assetBundle { get; internal set; }
     }
 
     public static class Resources
@@ -376,11 +363,7 @@ namespace UnityEngine
 
         public bool Contains(string name) { return mEntries.ContainsKey(Path.GetFileName(name)); }
 
-        public string[] GetAllAssetNames() { return mEntries.Keys.ToArray(); }
-
         public T LoadAsset<T>(string name) where T : Object { return (T)LoadAsset(name, typeof(T)); }
-
-        public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
 
         public Object LoadAsset(string name, Type type)
         {
@@ -400,11 +383,6 @@ namespace UnityEngine
             sLoaded.Remove(this);
             mEntries.Clear();
             mDestroyed = true;
-        }
-
-        public static void UnloadAllAssetBundles(bool unloadAllObjects)
-        {
-            foreach (AssetBundle b in sLoaded.ToArray()) b.Unload(unloadAllObjects);
         }
     }
 

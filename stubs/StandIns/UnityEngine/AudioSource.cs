@@ -14,11 +14,9 @@ namespace UnityEngine
         bool mPlaying;
         bool mPaused;
         float mStartClock;
-        float mPausedPosition;
 
         public AudioClip clip { get; set; }
         public bool loop { get; set; }
-        public bool mute { get; set; }
         public bool playOnAwake { get; set; } = true;
         public float pitch { get; set; } = 1f;
 
@@ -37,22 +35,6 @@ namespace UnityEngine
                 mOneShotEnds.RemoveAll(end => end <= Time.unscaledTime);
                 if (mPlaying && !mPaused && !loop && (clip == null || Elapsed >= clip.length)) mPlaying = false;
                 return (mPlaying && !mPaused) || mOneShotEnds.Count > 0;
-            }
-        }
-
-        /// <summary>The playback position in seconds.</summary>
-        public float time
-        {
-            get
-            {
-                if (mPaused) return mPausedPosition;
-                if (!isPlaying || !mPlaying || clip == null) return 0f;
-                return loop && clip.length > 0f ? Elapsed % clip.length : Elapsed;
-            }
-            set
-            {
-                if (mPaused) mPausedPosition = value;
-                else mStartClock = Time.unscaledTime - (pitch == 0f ? 0f : value / pitch);
             }
         }
 
@@ -86,20 +68,6 @@ namespace UnityEngine
             mPlaying = false;
             mPaused = false;
             mOneShotEnds.Clear();
-        }
-
-        public void Pause()
-        {
-            if (!mPlaying || mPaused || !isPlaying) return;
-            mPausedPosition = Elapsed;
-            mPaused = true;
-        }
-
-        public void UnPause()
-        {
-            if (!mPaused) return;
-            mPaused = false;
-            mStartClock = Time.unscaledTime - (pitch == 0f ? 0f : mPausedPosition / pitch);
         }
 
         internal override void SetEnabledInScene(bool on)

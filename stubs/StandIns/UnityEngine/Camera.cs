@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Camera: keeps the state the code sets (orthographic size, viewport rect, depth, target) and
+// Stand-in for UnityEngine.Camera: keeps the state the code sets (orthographic size, viewport rect, target) and
 // converts between world, viewport and screen points from it. Nothing is rendered.
 namespace UnityEngine
 {
@@ -17,14 +17,8 @@ namespace UnityEngine
 
         public bool orthographic { get; set; } = true;
         public float orthographicSize { get; set; } = 5f;
-        public float fieldOfView { get; set; } = 60f;
-        public float depth { get; set; }
-        public int cullingMask { get; set; } = -1;
         public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
         public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
-        public Color backgroundColor { get; set; } = Color.black;
-        public float nearClipPlane { get; set; } = 0.3f;
-        public float farClipPlane { get; set; } = 1000f;
         public RenderTexture targetTexture { get; set; }
 
         public static Camera main
@@ -40,7 +34,6 @@ namespace UnityEngine
             }
         }
 
-        public float aspect { get { return pixelHeight == 0 ? 1f : (float)pixelWidth / pixelHeight; } }
         public int pixelWidth { get { return (int)(Screen.width * rect.width); } }
         public int pixelHeight { get { return (int)(Screen.height * rect.height); } }
 
@@ -59,16 +52,6 @@ namespace UnityEngine
             Vector3 local = Quaternion.Inverse(transform.rotation) * (position - transform.position);
             return new Vector3(local.x * pixelsPerUnit + pixelWidth / 2f + rect.x * Screen.width,
                 local.y * pixelsPerUnit + pixelHeight / 2f + rect.y * Screen.height, local.z);
-        }
-
-        public Vector3 ScreenToViewportPoint(Vector3 position)
-        {
-            return new Vector3((position.x - rect.x * Screen.width) / pixelWidth, (position.y - rect.y * Screen.height) / pixelHeight, position.z);
-        }
-
-        public Vector3 WorldToViewportPoint(Vector3 position)
-        {
-            return ScreenToViewportPoint(WorldToScreenPoint(position));
         }
     }
 }

@@ -18,7 +18,6 @@ namespace UnityEngine
         public Camera worldCamera { get; set; }
         public float planeDistance { get; set; } = 100f;
         public bool overrideSorting { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
 
         public int sortingOrder { get; set; }
 

@@ -132,10 +132,6 @@ namespace UnityEngine
             {
                 if (mb.mStarted && mb.isActiveAndEnabled) Send(mb, "Update");
             }
-            foreach (MonoBehaviour mb in Live())
-            {
-                mb.RunInvokes();
-            }
             StepCoroutines(false);
             onUpdate?.Invoke();
             foreach (MonoBehaviour mb in Live())

@@ -7,12 +7,6 @@ namespace UnityEngine
 
         int mMask;
 
-        public int value
-        {
-            get { return mMask; }
-            set { mMask = value; }
-        }
-
         public static implicit operator int(LayerMask mask) { return mask.mMask; }
 
         public static implicit operator LayerMask(int intVal) { return new LayerMask { mMask = intVal }; }
@@ -22,22 +16,6 @@ namespace UnityEngine
         {
             if (string.IsNullOrEmpty(layerName)) return -1;
             return System.Array.IndexOf(sNames, layerName);
-        }
-
-        public static string LayerToName(int layer)
-        {
-            return layer >= 0 && layer < sNames.Length ? sNames[layer] : "";
-        }
-
-        public static int GetMask(params string[] layerNames)
-        {
-            int mask = 0;
-            foreach (string n in layerNames)
-            {
-                int layer = NameToLayer(n);
-                if (layer >= 0) mask |= 1 << layer;
-            }
-            return mask;
         }
     }
 }

@@ -1,10 +1,9 @@
-// Stand-in for UnityEngine.MonoBehaviour and its coroutines: StartCoroutine/StopCoroutine, Invoke, and the yield
-// instructions (null, WaitForSeconds, WaitForSecondsRealtime, WaitForEndOfFrame, AsyncOperation, a nested
-// IEnumerator or Coroutine, CustomYieldInstruction), stepped by EngineLoop.
+// Stand-in for UnityEngine.MonoBehaviour and its coroutines: StartCoroutine/StopAllCoroutines and the yield
+// instructions (null, WaitForSeconds, WaitForEndOfFrame, AsyncOperation, a nested IEnumerator or Coroutine,
+// CustomYieldInstruction), stepped by EngineLoop.
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -23,30 +22,12 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { mSeconds = seconds; }
     }
 
-    public class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        float mUntil;
-
-        public WaitForSecondsRealtime(float time) { mUntil = Time.realtimeSinceStartup + time; }
-
-        public override bool keepWaiting { get { return Time.realtimeSinceStartup < mUntil; } }
-    }
-
     public abstract class CustomYieldInstruction : IEnumerator
     {
         public abstract bool keepWaiting { get; }
         public object Current { get { return null; } }
         public bool MoveNext() { return keepWaiting; }
         public void Reset() { }
-    }
-
-    public class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> mPredicate;
-
-        public WaitUntil(Func<bool> predicate) { mPredicate = predicate; }
-
-        public override bool keepWaiting { get { return !mPredicate(); } }
     }
 
     /// <summary>A load or request in progress; a coroutine that yields it waits until isDone.</summary>
@@ -67,8 +48,6 @@ namespace UnityEngine
         }
 
         public float progress { get; internal set; }
-        public int priority { get; set; }
-        public bool allowSceneActivation { get; set; } = true;
         public event Action<AsyncOperation> completed;
 
         /// <summary>For stand-ins and hosts: marks the operation done, running its completed callbacks.</summary>
@@ -155,16 +134,7 @@ namespace UnityEngine
         internal readonly List<Coroutine> mCoroutines = new List<Coroutine>();
         internal bool mAwoken;
         internal bool mStarted;
-        readonly List<Invocation> mInvokes = new List<Invocation>();
 
-        class Invocation
-        {
-            public string method;
-            public float time;
-            public float repeat;
-        }
-
-        public bool useGUILayout { get; set; } = true;
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
@@ -180,59 +150,11 @@ namespace UnityEngine
             return co;
         }
 
-        public Coroutine StartCoroutine(string methodName, object value = null)
-        {
-            MethodInfo m = EngineLoop.FindMethod(GetType(), methodName);
-            object[] args = m.GetParameters().Length == 0 ? null : new[] { value };
-            return StartCoroutine((IEnumerator)m.Invoke(this, args));
-        }
-
-        public void StopCoroutine(Coroutine routine)
-        {
-            if (routine != null && routine.mOwner == this) routine.Finish();
-        }
-
-        public void StopCoroutine(IEnumerator routine)
-        {
-            foreach (Coroutine c in mCoroutines.ToArray())
-            {
-                if (c.mStack.Count > 0 && c.mStack.ToArray()[c.mStack.Count - 1] == routine) c.Finish();
-            }
-        }
-
         public void StopAllCoroutines()
         {
             foreach (Coroutine c in mCoroutines.ToArray()) c.Finish();
         }
 
-        public void Invoke(string methodName, float time)
-        {
-            mInvokes.Add(new Invocation { method = methodName, time = Time.time + time, repeat = -1f });
-        }
-
-        public void InvokeRepeating(string methodName, float time, float repeatRate)
-        {
-            mInvokes.Add(new Invocation { method = methodName, time = Time.time + time, repeat = repeatRate });
-        }
-
-        public void CancelInvoke() { mInvokes.Clear(); }
-
-        public void CancelInvoke(string methodName) { mInvokes.RemoveAll(i => i.method == methodName); }
-
-        public bool IsInvoking(string methodName) { return mInvokes.Exists(i => i.method == methodName); }
-
-        public static void print(object message) { Debug.Log(message); }
-
-        /// <summary>Calls the Invoke'd methods whose time has come.</summary>
-        internal void RunInvokes()
-        {
-            foreach (Invocation inv in mInvokes.ToArray())
-            {
-                if (Time.time < inv.time || !mInvokes.Contains(inv)) continue;
-                if (inv.repeat > 0f) inv.time += inv.repeat; else mInvokes.Remove(inv);
-                EngineLoop.Send(this, inv.method);
-            }
-        }
 
         internal override void SetEnabledInScene(bool on)
         {

@@ -70,21 +70,7 @@ namespace UnityEngine
         public bool loop { get { return mLoop; } set { mLoop = value; } }
         public float startLifetime { get { return mStartLifetime; } set { mStartLifetime = value; } }
         public float startDelay { get { return mStartDelay; } set { mStartDelay = value; } }
-        public bool playOnAwake { get { return mPlayOnAwake; } set { mPlayOnAwake = value; } }
         public EmissionModule emission { get { return new EmissionModule(this); } }
-
-        public bool isPlaying { get { return mPlaying; } }
-        public bool isStopped { get { return !mPlaying; } }
-
-        /// <summary>Seconds into the current cycle, after the start delay.</summary>
-        public float time
-        {
-            get
-            {
-                float t = Mathf.Max(0f, mElapsed - mStartDelay);
-                return mLoop && mDuration > 0f ? t % mDuration : Mathf.Min(t, mDuration);
-            }
-        }
 
         /// <summary>Starts from the beginning (or goes on, if playing); with withChildren the systems below play too.</summary>
         public void Play(bool withChildren = true)
@@ -95,11 +81,6 @@ namespace UnityEngine
                 ps.mPlaying = true;
                 ps.mElapsed = 0f;
             }
-        }
-
-        public void Stop(bool withChildren = true)
-        {
-            foreach (ParticleSystem ps in Systems(withChildren)) ps.mPlaying = false;
         }
 
         ParticleSystem[] Systems(bool withChildren)

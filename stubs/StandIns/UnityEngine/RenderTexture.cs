@@ -36,8 +36,6 @@ namespace UnityEngine
             mCreated = false;
         }
 
-        public bool IsCreated() { return mCreated; }
-
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer = 0, RenderTextureFormat format = RenderTextureFormat.Default)
         {
             var rt = new RenderTexture(width, height, depthBuffer, format) { name = "TempBuffer" };

@@ -15,9 +15,7 @@ namespace UnityEngine
         [SerializeField]
         Material[] mMoreMaterials = new Material[0];
 
-        public bool enabled { get; set; } = true;
         public int sortingOrder { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
         public int sortingLayerID { get; set; }
 
         public Material sharedMaterial
@@ -73,7 +71,6 @@ namespace UnityEngine
     {
         public Sprite sprite { get; set; }
         public Color color { get; set; } = Color.white;
-        public bool flipX { get; set; }
 
         public override Bounds bounds
         {

@@ -14,7 +14,6 @@ namespace UnityEngine
         public static float time { get; private set; }
         public static float unscaledTime { get; private set; }
         public static float fixedTime { get { return time; } }
-        public static float fixedDeltaTime { get; set; } = 0.02f;
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; private set; }
         public static float realtimeSinceStartup { get { return (float)sClock.Elapsed.TotalSeconds; } }
@@ -78,24 +77,16 @@ namespace UnityEngine
         public static string dataPath { get; set; } = "Assets";
         public static string streamingAssetsPath { get; set; } = "Assets/StreamingAssets";
         public static string persistentDataPath { get; set; } = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Minevex");
-        public static string temporaryCachePath { get { return System.IO.Path.Combine(persistentDataPath, "cache"); } }
         public static string version { get; set; } = "1.0.0";
         public static string identifier { get; set; } = "com.minevex.game";
-        public static string productName { get; set; } = "Minevex";
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.Android;
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
         public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
-        public static bool isEditor { get { return false; } }
-        public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
-        public static bool isPlaying { get { return true; } }
 
         /// <summary>The last URL that OpenURL was asked to open (no browser here).</summary>
         public static string lastOpenedURL { get; private set; }
 
         public static event LogCallback logMessageReceived;
-
-        public static event LowMemoryCallback lowMemory;
 
         public static void Quit()
         {
@@ -108,20 +99,9 @@ namespace UnityEngine
             Debug.Log("OpenURL " + url);
         }
 
-        public static bool RequestAdvertisingIdentifierAsync(AdvertisingIdentifierCallback delegateMethod)
-        {
-            return false;
-        }
-
         internal static void RaiseLog(string condition, string stackTrace, LogType type)
         {
             logMessageReceived?.Invoke(condition, stackTrace, type);
-        }
-
-        /// <summary>For the host: tells the code that memory runs low.</summary>
-        public static void RaiseLowMemory()
-        {
-            lowMemory?.Invoke();
         }
     }
 
@@ -141,14 +121,9 @@ namespace UnityEngine
         }
 
         public static void Log(object message) { Write(LogType.Log, message); }
-        public static void Log(object message, Object context) { Write(LogType.Log, message); }
         public static void LogFormat(string format, params object[] args) { Write(LogType.Log, string.Format(format, args)); }
         public static void LogWarning(object message) { Write(LogType.Warning, message); }
-        public static void LogWarning(object message, Object context) { Write(LogType.Warning, message); }
-        public static void LogWarningFormat(string format, params object[] args) { Write(LogType.Warning, string.Format(format, args)); }
         public static void LogError(object message) { Write(LogType.Error, message); }
-        public static void LogError(object message, Object context) { Write(LogType.Error, message); }
-        public static void LogErrorFormat(string format, params object[] args) { Write(LogType.Error, string.Format(format, args)); }
         public static void LogException(Exception exception) { Write(LogType.Exception, exception); }
     }
 
@@ -156,13 +131,6 @@ namespace UnityEngine
     {
         public static int width { get; set; } = 1280;
         public static int height { get; set; } = 720;
-        public static float dpi { get; set; } = 320f;
         public static int sleepTimeout { get; set; } = -2;
-    }
-
-    public static class SleepTimeout
-    {
-        public const int NeverSleep = -1;
-        public const int SystemSetting = -2;
     }
 }

@@ -87,18 +87,10 @@ namespace UnityEngine
             set { localRotation = mParent == null ? value : Quaternion.Inverse(mParent.rotation) * value; }
         }
 
-        public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-
-        public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
-
         public Vector3 lossyScale
         {
             get { return mParent == null ? localScale : Vector3.Scale(mParent.lossyScale, localScale); }
         }
-
-        public Vector3 right { get { return rotation * Vector3.right; } }
-        public Vector3 up { get { return rotation * Vector3.up; } }
-        public Vector3 forward { get { return rotation * Vector3.forward; } }
 
         public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
 
@@ -109,17 +101,7 @@ namespace UnityEngine
             return new Vector3(Div(local.x, s.x), Div(local.y, s.y), Div(local.z, s.z));
         }
 
-        public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-
-        public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-
-        public void Translate(Vector3 translation) { localPosition += localRotation * translation; }
-
-        public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
-
         public void Rotate(Vector3 eulers) { localRotation = localRotation * Quaternion.Euler(eulers); }
-
-        public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
 
         public void LookAt(Vector3 worldPosition)
         {
@@ -149,24 +131,6 @@ namespace UnityEngine
             }
             return t;
         }
-
-        public Transform FindChild(string n) { return Find(n); }
-
-        public bool IsChildOf(Transform p)
-        {
-            for (Transform t = this; t != null; t = t.mParent)
-            {
-                if (t == p) return true;
-            }
-            return false;
-        }
-
-        public void DetachChildren()
-        {
-            foreach (Transform c in mChildren.ToArray()) c.SetParent(null, true);
-        }
-
-        public int GetSiblingIndex() { return mParent == null ? GameObject.Roots.IndexOf(gameObject) : mParent.mChildren.IndexOf(this); }
 
         public void SetSiblingIndex(int index)
         {

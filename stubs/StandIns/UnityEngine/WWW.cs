@@ -14,10 +14,6 @@ namespace UnityEngine
         internal readonly List<KeyValuePair<string, string>> mFields = new List<KeyValuePair<string, string>>();
 
         public void AddField(string fieldName, string value) { mFields.Add(new KeyValuePair<string, string>(fieldName, value)); }
-
-        public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
-
-        public byte[] data { get { return Encoding.UTF8.GetBytes(new FormUrlEncodedContent(mFields).ReadAsStringAsync().Result); } }
     }
 
     public class WWW : CustomYieldInstruction, IDisposable
@@ -58,19 +54,11 @@ namespace UnityEngine
         }
 
         public string url { get; private set; }
-        public bool isDone { get { return mDone; } }
         public string error { get; private set; }
-        public byte[] bytes { get { return mDone ? mBytes : new byte[0]; } }
         public string text { get { return mDone ? Encoding.UTF8.GetString(mBytes) : ""; } }
-        public float progress { get { return mDone ? 1f : 0f; } }
         public override bool keepWaiting { get { return !mDone; } }
 
         public void Dispose() { }
-
-        public static string EscapeURL(string s)
-        {
-            return Uri.EscapeDataString(s).Replace("%20", "+");
-        }
 
         public static string UnEscapeURL(string s)
         {

@@ -39,8 +39,6 @@ namespace Xxtea
 
         public static byte[] DecryptBase64String(string data, string key) { return Decrypt(Convert.FromBase64String(data), key); }
 
-        public static string DecryptToString(byte[] data, string key) { return Encoding.UTF8.GetString(Decrypt(data, key)); }
-
         static uint[] Encrypt(uint[] v, uint[] k)
         {
             int n = v.Length - 1;

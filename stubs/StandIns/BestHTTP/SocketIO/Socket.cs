@@ -32,7 +32,6 @@ namespace BestHTTP.SocketIO
         }
 
         public SocketManager Manager { get; private set; }
-        public string Namespace { get { return "/"; } }
         public bool IsOpen { get { return Manager.mClient.Connected; } }
 
         public void On(string eventName, SocketIOCallback callback)

@@ -23,10 +23,6 @@ namespace BestHTTP.SocketIO
         Task mQueue = Task.CompletedTask;
         bool mClosed;
 
-        public SocketManager(Uri uri) : this(uri, new SocketOptions())
-        {
-        }
-
         public SocketManager(Uri uri, SocketOptions options)
         {
             Uri = uri;

@@ -7,10 +7,6 @@ namespace UnityEngine.EventSystems
         public BaseEventData(EventSystem eventSystem)
         {
         }
-
-        public bool used { get; private set; }
-
-        public void Use() { used = true; }
     }
 
     public class PointerEventData : BaseEventData
@@ -36,7 +32,6 @@ namespace UnityEngine.EventSystems
         public Vector2 delta { get; set; }
         public Vector2 pressPosition { get; set; }
         public int clickCount { get; set; }
-        public bool dragging { get; set; }
         public InputButton button { get; set; }
     }
 
@@ -48,7 +43,5 @@ namespace UnityEngine.EventSystems
         public int sortingOrder;
         public Vector3 worldPosition;
         public Vector2 screenPosition;
-
-        public bool isValid { get { return gameObject != null; } }
     }
 }

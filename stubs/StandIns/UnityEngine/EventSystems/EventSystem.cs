@@ -66,8 +66,6 @@ namespace UnityEngine.EventSystems
             }
         }
 
-        public bool IsPointerOverGameObject() { return IsPointerOverGameObject(-1); }
-
         /// <summary>Whether a raycast at the pointer (the mouse for -1, else the touch with that fingerId) hits something.</summary>
         public bool IsPointerOverGameObject(int pointerId)
         {

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Events: UnityAction with 0 to 4 arguments and UnityEvent with 0 to 2 arguments
+// Stand-in for UnityEngine.Events: UnityAction with 0 to 4 arguments and UnityEvent with 0 or 1 argument
 // (listeners added at run time, called in order).
 using System;
 using System.Collections.Generic;
@@ -45,18 +45,6 @@ namespace UnityEngine.Events
         public void Invoke(T0 arg0)
         {
             foreach (Delegate d in mListeners.ToArray()) ((UnityAction<T0>)d)(arg0);
-        }
-    }
-
-    [Serializable]
-    public abstract class UnityEvent<T0, T1> : UnityEventBase
-    {
-        public void AddListener(UnityAction<T0, T1> call) { AddDelegate(call); }
-        public void RemoveListener(UnityAction<T0, T1> call) { RemoveDelegate(call); }
-
-        public void Invoke(T0 arg0, T1 arg1)
-        {
-            foreach (Delegate d in mListeners.ToArray()) ((UnityAction<T0, T1>)d)(arg0, arg1);
         }
     }
 }

@@ -41,7 +41,6 @@ namespace UnityEngine.Networking
         public string error { get; private set; }
         public bool isDone { get; private set; }
         public bool isNetworkError { get; private set; }
-        public bool isHttpError { get { return responseCode >= 400; } }
         public DownloadHandler downloadHandler { get; set; } = new DownloadHandler();
 
         public static UnityWebRequest Get(string uri) { return new UnityWebRequest(uri, "GET"); }

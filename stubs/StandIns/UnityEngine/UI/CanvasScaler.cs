@@ -19,9 +19,7 @@ namespace UnityEngine.UI
 
         public ScaleMode uiScaleMode { get; set; }
         public Vector2 referenceResolution { get; set; } = new Vector2(800f, 600f);
-        public ScreenMatchMode screenMatchMode { get; set; }
         public float matchWidthOrHeight { get; set; }
-        public float scaleFactor { get; set; } = 1f;
         public float referencePixelsPerUnit { get; set; } = 100f;
     }
 }

@@ -12,17 +12,6 @@ namespace UnityEngine.UI
         public class OptionData
         {
             public OptionData() { }
-
-            public OptionData(string text) { this.text = text; }
-
-            public OptionData(string text, Sprite image)
-            {
-                this.text = text;
-                this.image = image;
-            }
-
-            public string text;
-            public Sprite image;
         }
 
         [Serializable]

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.UI.Image: keeps the sprite, fill and type settings; SetNativeSize sizes the
+// Stand-in for UnityEngine.UI.Image: keeps the sprite and fill settings; SetNativeSize sizes the
 // RectTransform to the sprite's pixel rect.
 namespace UnityEngine.UI
 {
@@ -17,16 +17,6 @@ namespace UnityEngine.UI
 
         [SerializeField]
         float mFillAmount = 1f;
-
-        public Sprite sprite
-        {
-            get { return mSprite; }
-            set { mSprite = value; }
-        }
-
-        public Type type { get; set; }
-
-        public bool preserveAspect { get; set; }
 
         public float fillAmount
         {

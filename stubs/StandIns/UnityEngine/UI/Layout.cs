@@ -1,5 +1,5 @@
-// Stand-in for the UnityEngine.UI layout components (LayoutGroup, Horizontal/Vertical/GridLayoutGroup,
-// LayoutElement, ContentSizeFitter) and LayoutUtility. The components keep their settings; nothing is laid
+// Stand-in for the UnityEngine.UI layout components (LayoutGroup, HorizontalOrVerticalLayoutGroup,
+// GridLayoutGroup, LayoutElement) and LayoutUtility. The components keep their settings; nothing is laid
 // out by them. LayoutUtility's preferred size of a RectTransform is this simple rule: an enabled
 // LayoutElement on it (not ignoring layout) with a preferred size of 0 or more gives that size, otherwise the
 // RectTransform's own rect size is used.
@@ -7,27 +7,11 @@ namespace UnityEngine.UI
 {
     public abstract class LayoutGroup : EventSystems.UIBehaviour
     {
-        [SerializeField]
-        RectOffset mPadding = new RectOffset();
-
-        public RectOffset padding
-        {
-            get { return mPadding; }
-            set { mPadding = value; }
-        }
     }
 
     public abstract class HorizontalOrVerticalLayoutGroup : LayoutGroup
     {
         public float spacing { get; set; }
-    }
-
-    public class HorizontalLayoutGroup : HorizontalOrVerticalLayoutGroup
-    {
-    }
-
-    public class VerticalLayoutGroup : HorizontalOrVerticalLayoutGroup
-    {
     }
 
     public class GridLayoutGroup : LayoutGroup
@@ -58,19 +42,6 @@ namespace UnityEngine.UI
         public bool ignoreLayout { get; set; }
         public float preferredWidth { get; set; } = -1f;
         public float preferredHeight { get; set; } = -1f;
-    }
-
-    public class ContentSizeFitter : EventSystems.UIBehaviour
-    {
-        public enum FitMode
-        {
-            Unconstrained = 0,
-            MinSize = 1,
-            PreferredSize = 2
-        }
-
-        public FitMode horizontalFit { get; set; }
-        public FitMode verticalFit { get; set; }
     }
 
     public static class LayoutUtility

@@ -10,8 +10,6 @@ namespace UnityEngine.UI
 
         public VertexHelper(Mesh m) { }
 
-        public int currentVertCount { get { return 0; } }
-
         public void Dispose() { }
     }
 

@@ -16,7 +16,6 @@ namespace UnityEngine.UI
         public RectTransform content;
         public RectTransform viewport;
         public bool horizontal = true;
-        public bool vertical = true;
         public ScrollRectEvent onValueChanged = new ScrollRectEvent();
 
         public Vector2 velocity { get; set; }

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.UI.Text and UnityEngine.TextAnchor: keeps the string and its font settings; nothing
+// Stand-in for UnityEngine.UI.Text and UnityEngine.TextAnchor: keeps the string; nothing
 // is laid out or drawn.
 namespace UnityEngine
 {
@@ -28,11 +28,5 @@ namespace UnityEngine.UI
             get { return mText; }
             set { mText = value ?? ""; }
         }
-
-        public Font font { get; set; }
-
-        public int fontSize { get; set; } = 14;
-
-        public TextAnchor alignment { get; set; } = TextAnchor.UpperLeft;
     }
 }

@@ -22,21 +22,6 @@ namespace UnityEngine.UI
 
         public ToggleEvent onValueChanged = new ToggleEvent();
 
-        public ToggleGroup group
-        {
-            get { return mGroup; }
-            set
-            {
-                if (mGroup != null) mGroup.UnregisterToggle(this);
-                mGroup = value;
-                if (mGroup != null && isActiveAndEnabled)
-                {
-                    mGroup.RegisterToggle(this);
-                    if (mIsOn) mGroup.NotifyToggleOn(this);
-                }
-            }
-        }
-
         public bool isOn
         {
             get { return mIsOn; }
@@ -113,19 +98,6 @@ namespace UnityEngine.UI
         internal bool AnyOtherTogglesOn(Toggle toggle)
         {
             return mToggles.Exists(t => t != toggle && t.isOn);
-        }
-
-        public bool AnyTogglesOn()
-        {
-            return mToggles.Exists(t => t.isOn);
-        }
-
-        public void SetAllTogglesOff()
-        {
-            bool old = allowSwitchOff;
-            allowSwitchOff = true;
-            foreach (Toggle t in mToggles.ToArray()) t.isOn = false;
-            allowSwitchOff = old;
         }
     }
 }
