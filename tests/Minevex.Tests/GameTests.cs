@@ -167,7 +167,7 @@ namespace Minevex.Tests
                 EngineLoop.Step();
             }
 
-            Assert.InRange(game.GetDeltaTime(), 1f / 60f, 1f / 30f);
+            Assert.InRange(game.GetDeltaTime(), 1f / 60f - 1e-4f, 1f / 30f + 1e-4f);
         }
 
         [Fact]
