@@ -10,13 +10,6 @@ namespace Minevex.Tests
 {
     public class ChannelTests : LuaTest
     {
-        const string Recorder = @"
-            local seen = {}
-            function Record(name) return function(...) local a = {name} for _, v in ipairs({...}) do a[#a + 1] = tostring(v) end seen[#seen + 1] = table.concat(a, '|') end end
-            function Log() local s = table.concat(seen, ' ') seen = {} return s end";
-
-        string Log() { return (string)LuaManager.Instance.CallFunction("Log")[0]; }
-
         /// <summary>Runs frames until Lua has recorded something; what it recorded.</summary>
         string AwaitLog()
         {
@@ -50,10 +43,10 @@ namespace Minevex.Tests
 
             Init();
             Assert.Equal(true, LuaManager.Instance.CallFunction("Login", "eve@example.com", "guess")[0]);
-            Assert.Equal("login|false|null|firebase", AwaitLog());
+            Assert.Equal("login:false:null:firebase", AwaitLog());
             Init();
             LuaManager.Instance.CallFunction("Login", "ann@example.com", "secret");
-            Assert.StartsWith("login|true|{\"token\":", AwaitLog());
+            Assert.StartsWith("login:true:{\"token\":", AwaitLog());
         }
 
         [Fact]
@@ -65,7 +58,7 @@ namespace Minevex.Tests
 
             LuaManager.Instance.CallFunction("Pay");
 
-            Assert.Equal("pay|{\"result\":false}", AwaitLog());
+            Assert.Equal("pay:{\"result\":false}", AwaitLog());
         }
 
         [Fact]
@@ -83,7 +76,7 @@ namespace Minevex.Tests
             Assert.Equal("logout", AwaitLog());
             Channel.Instance.OnResultCallback("{\"state_code\":600,\"data\":{\"token\":\"t2\"}}");
             Channel.Instance.OnResultCallback("{\"state_code\":601,\"data\":{}}");
-            Assert.Equal("switch|{\"token\":\"t2\"}|firebase", Log());
+            Assert.Equal("switch:{\"token\":\"t2\"}:firebase", Log());
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Text;
 using UnityEngine;
+using LuaInterface;
 using Minevex;
 using Xunit;
 
@@ -43,6 +44,16 @@ namespace Minevex.Tests
     /// <summary>An engine test that starts Lua through LuaManager.</summary>
     public abstract class LuaTest : EngineTest
     {
+        /// <summary>Lua that records what the handlers get: Log() returns it, joined by spaces.</summary>
+        protected const string Recorder = @"
+            local seen = {}
+            function Record(name) return function(...) local a = {name} for _, v in ipairs({...}) do a[#a + 1] = tostring(v) end seen[#seen + 1] = table.concat(a, ':') end end
+            function Log() local s = table.concat(seen, ' ') seen = {} return s end";
+
+        protected LuaFunction Handler(string name) { return (LuaFunction)LuaManager.Instance.CallFunction("Record", name)[0]; }
+
+        protected string Log() { return (string)LuaManager.Instance.CallFunction("Log")[0]; }
+
         /// <summary>LuaManager on "Game" started from the project folders (no Lua bundles), Main.lua being the chunk.</summary>
         protected LuaManager StartLua(string mainLua)
         {

@@ -11,16 +11,6 @@ namespace Minevex.Tests
 {
     public class UiTests : LuaTest
     {
-        /// <summary>Lua that records what the handlers get: Log() returns it, joined by spaces.</summary>
-        const string Recorder = @"
-            local seen = {}
-            function Record(name) return function(...) local a = {name} for _, v in ipairs({...}) do a[#a + 1] = tostring(v) end seen[#seen + 1] = table.concat(a, ':') end end
-            function Log() local s = table.concat(seen, ' ') seen = {} return s end";
-
-        LuaFunction Handler(string name) { return (LuaFunction)LuaManager.Instance.CallFunction("Record", name)[0]; }
-
-        string Log() { return (string)LuaManager.Instance.CallFunction("Log")[0]; }
-
         static PointerEventData Pointer(Vector2 position) { return new PointerEventData(EventSystem.current) { position = position }; }
 
         static void Click(GameObject go) { ExecuteEvents.Execute(go, Pointer(Vector2.zero), ExecuteEvents.pointerClickHandler); }
