@@ -102,6 +102,21 @@ namespace UnityEngine
             q.Enqueue(held);
         }
 
+        /// <summary>
+        /// Host API: finger fingerId touches the screen at position (down) or lifts (not down) on a later frame;
+        /// one call is one frame for that finger. The phase follows: Began when it appears, Moved when its
+        /// position changes, Stationary when not, Ended when it lifts; the frame after that it is gone.
+        /// </summary>
+        public static void SetTouch(int fingerId, Vector2 position, bool down)
+        {
+            if (!sTouchQueues.TryGetValue(fingerId, out Queue<TouchEntry> q))
+            {
+                q = new Queue<TouchEntry>();
+                sTouchQueues[fingerId] = q;
+            }
+            q.Enqueue(new TouchEntry { position = position, down = down });
+        }
+
         /// <summary>Applies the next queued entries: called by EngineLoop at the start of each frame.</summary>
         internal static void NewFrame()
         {
