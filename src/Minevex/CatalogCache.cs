@@ -74,8 +74,8 @@ namespace Minevex
         }
 
         /// <summary>
-        /// Takes catalog's use off the object, dropping it when no catalog uses it any more; a null catalog drops it
-        /// at once.
+        /// Takes catalog's use off the object, dropping it when that was its last use; an object the catalog did not
+        /// use stays. A null catalog drops it at once.
         /// </summary>
         public void ClearSingle(string path, string catalog)
         {
@@ -86,8 +86,7 @@ namespace Minevex
             }
             if (catalog != null)
             {
-                entry.catalogs.Remove(catalog);
-                if (entry.catalogs.Count > 0)
+                if (!entry.catalogs.Remove(catalog) || entry.catalogs.Count > 0)
                 {
                     return;
                 }

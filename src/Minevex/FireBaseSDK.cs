@@ -258,13 +258,13 @@ namespace Minevex
             {
                 if (task.IsCanceled)
                 {
-                    signInCompleted.SetCanceled();
+                    signInCompleted.TrySetCanceled();
                     Debug.LogError("CreateUserWithEmailAndPasswordAsync was canceled.");
                     return;
                 }
                 if (task.IsFaulted)
                 {
-                    signInCompleted.SetException(task.Exception);
+                    signInCompleted.TrySetException(task.Exception);
                     Debug.LogError("CreateUserWithEmailAndPasswordAsync encountered an error: " + task.Exception);
                     return;
                 }
@@ -272,7 +272,7 @@ namespace Minevex
                 if (task.IsCompleted)
                 {
                     fireUser = task.Result;
-                    signInCompleted.SetResult(task.Result);
+                    signInCompleted.TrySetResult(task.Result);
 
                     // TokenAsync(true) forces a refresh, so the ID token handed to the channel is
                     // freshly issued.
@@ -320,14 +320,14 @@ namespace Minevex
             {
                 if (task.IsCanceled)
                 {
-                    signInCompleted.SetCanceled();
+                    signInCompleted.TrySetCanceled();
                     onLoginFailed();
                     showLog("unity", "SignInWithEmailAndPasswordAsync was canceled. ");
                     return;
                 }
                 if (task.IsFaulted)
                 {
-                    signInCompleted.SetException(task.Exception);
+                    signInCompleted.TrySetException(task.Exception);
                     onLoginFailed();
                     showLog("unity", "SignInWithEmailAndPasswordAsync encountered an error: " + task.Exception);
                     return;
@@ -336,7 +336,7 @@ namespace Minevex
                 if (task.IsCompleted)
                 {
                     fireUser = task.Result;
-                    signInCompleted.SetResult(task.Result);
+                    signInCompleted.TrySetResult(task.Result);
 
                     // Firebase sign-in has succeeded at this point. Even so, a failed token fetch
                     // is reported as LOGIN_FAILED, because the channel needs the token.
@@ -406,14 +406,14 @@ namespace Minevex
                     {
                         showLog("googlelogin", "取消登录");
                         onLoginFailed();
-                        signInCompleted.SetCanceled();
+                        signInCompleted.TrySetCanceled();
                         return;
                     }
                     if (task.IsFaulted)
                     {
                         showLog("googlelogin", "登录失败");
                         onLoginFailed();
-                        signInCompleted.SetException(task.Exception);
+                        signInCompleted.TrySetException(task.Exception);
                         return;
                     }
                     // Only the ID token is passed. The Google access token argument is null.
@@ -457,14 +457,14 @@ namespace Minevex
             {
                 if (task.IsCanceled)
                 {
-                    signInCompleted.SetCanceled();
+                    signInCompleted.TrySetCanceled();
                     onLoginFailed();
                     showLog("unity", "FB SignInWithCredentialAsync was canceled ");
                     return;
                 }
                 if (task.IsFaulted)
                 {
-                    signInCompleted.SetException(task.Exception);
+                    signInCompleted.TrySetException(task.Exception);
                     onLoginFailed();
                     showLog("unity", "FB SignInWithCredentialAsync encountered an error: " + task.Exception);
                     return;
@@ -473,7 +473,7 @@ namespace Minevex
                 if (task.IsCompleted)
                 {
                     fireUser = task.Result;
-                    signInCompleted.SetResult(task.Result);
+                    signInCompleted.TrySetResult(task.Result);
 
                     fireUser.TokenAsync(true).ContinueWith(taskAsyn =>
                     {
@@ -525,14 +525,14 @@ namespace Minevex
                     showLog("unity", " enter SignInWithCredentialAsync :" + task.ToString());
                     if (task.IsCanceled)
                     {
-                        signInCompleted.SetCanceled();
+                        signInCompleted.TrySetCanceled();
                         onLoginFailed();
                         showLog("unity", "Google SignInWithCredentialAsync was canceled.");
                         return;
                     }
                     if (task.IsFaulted)
                     {
-                        signInCompleted.SetException(task.Exception);
+                        signInCompleted.TrySetException(task.Exception);
                         onLoginFailed();
                         showLog("unity", "Google SignInWithCredentialAsync encountered an error: " + task.Exception);
                         return;
@@ -541,7 +541,7 @@ namespace Minevex
                     if (task.IsCompleted)
                     {
                         fireUser = task.Result;
-                        signInCompleted.SetResult(task.Result);
+                        signInCompleted.TrySetResult(task.Result);
 
                         fireUser.TokenAsync(true).ContinueWith(taskAsyn =>
                         {
@@ -683,8 +683,8 @@ namespace Minevex
         void InitializeFirebase()
         {
             auth = Firebase.Auth.FirebaseAuth.DefaultInstance;
-            // Created once per initialization. A TaskCompletionSource accepts only a single
-            // outcome, which the sign-in paths below all try to set.
+            // Created once per initialization. A TaskCompletionSource keeps only the first
+            // outcome; the sign-in paths use the Try forms, so a later sign-in is still answered.
             signInCompleted = new TaskCompletionSource<Firebase.Auth.FirebaseUser>();
             auth.StateChanged += AuthStateChanged;
             // Runs the handler once at once, so the state already held by auth is seen without

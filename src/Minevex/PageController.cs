@@ -52,6 +52,7 @@ namespace Minevex
             {
                 // A linked scroll page overrides the page count set in the inspector.
                 pageCount = scrollPage.pageCount;
+                scrollPage.onPageChanged += (int page) => PageIndex = page;
             }
             for (int i = 0; i < pageCount; i++)
             {

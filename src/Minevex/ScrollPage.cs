@@ -1,5 +1,6 @@
 using DG.Tweening;
 using UnityEngine;
+using UnityEngine.Events;
 using UnityEngine.UI;
 
 namespace Minevex
@@ -7,7 +8,7 @@ namespace Minevex
     /// <summary>
     /// Pages a ScrollRect: each active child of its content is a page, and when the pointer is
     /// released the view eases to the nearest page (horizontally, or vertically from the top when
-    /// the rect does not scroll horizontally).
+    /// the rect does not scroll horizontally), and tells onPageChanged the page.
     /// </summary>
     [RequireComponent(typeof(ScrollRect))]
     public class ScrollPage : MonoBehaviour
@@ -18,6 +19,8 @@ namespace Minevex
         private ScrollRect mScrollRect;
         private bool mHeld = false;
         private Tween mSnap;
+
+        public UnityAction<int> onPageChanged;
 
         /// <summary>
         /// The number of active children of the content, counted on each read.
@@ -86,6 +89,10 @@ namespace Minevex
             if (!horizontal)
             {
                 target = 1f - target;
+            }
+            if (onPageChanged != null)
+            {
+                onPageChanged(page);
             }
             if (Mathf.Abs(current - target) < 0.001f)
             {

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -7,7 +8,7 @@ using Xunit;
 namespace Minevex.Tests
 {
     /// <summary>The program's start in the stand-in player's scenes, on the project's own Assets, against the stand-in server.</summary>
-    public class BootTests : EngineTest
+    public class BootTests : LuaTest
     {
         const string Defaults = "{\"maintenance\": null, \"notice\": \"\", \"bad_crc\": false, \"min_app_version\": \"1.0.0\"}";
 
@@ -21,7 +22,6 @@ namespace Minevex.Tests
         public override void Dispose()
         {
             StandInServer.Set(Defaults);
-            LuaManager.Instance?.LuaState?.Dispose();
             base.Dispose();
         }
 
@@ -147,6 +147,32 @@ namespace Minevex.Tests
 
             Assert.Equal("http://lobby.example/minevex/download", Application.lastOpenedURL);
             Assert.True(EngineLoop.quitRequested);
+        }
+
+        [Fact]
+        public void APayAfterInitPayOrdersAtTheTablePriceAndEndsUnpaid()
+        {
+            string order = null;
+            using var game = new TestServer(ctx =>
+            {
+                order = TestServer.Body(ctx);
+                TestServer.Reply(ctx, "{\"data\": {\"ret\": 0, \"msg\": \"ok\"}}");
+            });
+            Player.Scenes.Install();
+            AwaitStartFinished();
+            ((LuaInterface.LuaFunction)LuaManager.Instance.LuaState.GetFunction("load").Call(Recorder)[0]).Call();
+            typeof(GameManager).GetField("mGameServerURL", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(GameManager.Instance, game.Url);
+            Channel.Instance.Init((ok, msg) => { });
+            Channel.Instance.EnterGame("{\"account\": \"u-7\", \"name\": \"Ann\", \"level\": 3, \"guildName\": \"\", \"money3\": 0, \"vip\": 0, \"cts\": 0}");
+            Channel.Instance.GameEvent("InitPay");
+            EngineLoop.Step();
+
+            Channel.Instance.Pay("bill-1", "gem_300", 0, 0, Handler("pay"));
+            string paid = "";
+            Assert.True(EngineLoop.StepUntil(() => (paid = Log()).Length > 0, 10f));
+
+            Assert.Equal("channel_bill=bill-1&uid=u-7&product=gem_300&fee=150", order);
+            Assert.Equal("pay:{\"result\":false, \"msg\":\"購買已取消！\"}", paid);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Minevex.Tests
         }
 
         [Fact]
-        public void LoginAcceptsOnlyARegisteredAccount()
+        public void LoginAcceptsOnlyARegisteredAccountAndAnswersEveryTry()
         {
             StartLua(Recorder + @"
                 function Login(account, password) return Minevex.Channel.Instance:Login(Record('login'), 0, account, password) end");
@@ -44,7 +44,8 @@ namespace Minevex.Tests
             Init();
             Assert.Equal(true, LuaManager.Instance.CallFunction("Login", "eve@example.com", "guess")[0]);
             Assert.Equal("login:false:null:firebase", AwaitLog());
-            Init();
+            LuaManager.Instance.CallFunction("Login", "ann@example.com", "wrong");
+            Assert.Equal("login:false:null:firebase", AwaitLog());
             LuaManager.Instance.CallFunction("Login", "ann@example.com", "secret");
             Assert.StartsWith("login:true:{\"token\":", AwaitLog());
         }

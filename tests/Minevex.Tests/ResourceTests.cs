@@ -54,14 +54,20 @@ namespace Minevex.Tests
         }
 
         [Fact]
-        public void ClearCacheByCatalogDropsOnlyThatCatalog()
+        public void ClearCacheByCatalogDropsOnlyWhatThatCatalogUsed()
         {
-            Bundles(Application.streamingAssetsPath, "Package/ui/a.png,package/t.unity3d\nPackage/ui/b.png,package/t.unity3d\n",
-                ("package/t.unity3d", new[] { ("a.png.bytes", Png(4, 2)), ("b.png.bytes", Png(8, 8)) }));
+            Bundles(Application.streamingAssetsPath, "Package/ui/a.png,package/t.unity3d\nPackage/ui/b.png,package/u.unity3d\n",
+                ("lua/lua.unity3d", new[] { ("Main.lua.bytes", Text("")), ("res4mod.lua.bytes", Text("return 4")) }),
+                ("package/t.unity3d", new[] { ("a.png.bytes", Png(4, 2)) }),
+                ("package/u.unity3d", new[] { ("b.png.bytes", Png(8, 8)) }));
+            var lua = new GameObject("Game").AddComponent<LuaManager>();
+            lua.SetInstance();
             ResourceManager res = InitResources();
+            lua.StartLua();
 
             res.SetCurrentCacheCatalog("first");
             Texture2D a = res.LoadTexture2D("Package/ui/a.png");
+            AssetBundle t = res.LoadAssetBundle("package/t.unity3d");
             Assert.Same(a, res.LoadTexture2D("Package/ui/a.png"));
             res.SetCurrentCacheCatalog("second");
             Texture2D b = res.LoadTexture2D("Package/ui/b.png");
@@ -71,9 +77,10 @@ namespace Minevex.Tests
             EngineLoop.Step();
 
             Assert.True(a == null);
+            Assert.NotSame(t, res.LoadAssetBundle("package/t.unity3d"));
             Assert.False(b == null);
             Assert.Same(b, res.LoadTexture2D("Package/ui/b.png"));
-            Assert.NotSame(a, res.LoadTexture2D("Package/ui/a.png"));
+            Assert.Equal(4.0, lua.LuaState.GetFunction("require").Call("res4mod")[0]);
         }
 
         [Fact]

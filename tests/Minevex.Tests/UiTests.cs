@@ -300,6 +300,35 @@ namespace Minevex.Tests
         }
 
         [Fact]
+        public void PageDotsFollowAPageSettledOnRelease()
+        {
+            Directory.CreateDirectory(Application.dataPath + "/Resources/UI/widget");
+            File.WriteAllText(Application.dataPath + "/Resources/UI/widget/Pages.prefab", @"{""name"": ""View"", ""rect"": true,
+                ""components"": [{""type"": ""UnityEngine.RectTransform"", ""fields"": {""sizeDelta"": [100, 100]}},
+                    {""type"": ""UnityEngine.UI.ScrollRect"", ""fields"": {""content"": {""ref"": ""Content"", ""type"": ""UnityEngine.RectTransform""}}},
+                    {""type"": ""Minevex.ScrollPage""}],
+                ""children"": [{""name"": ""Content"", ""rect"": true, ""components"": [{""type"": ""UnityEngine.RectTransform"", ""fields"": {""sizeDelta"": [300, 100]}}],
+                        ""children"": [{""name"": ""P1"", ""rect"": true}, {""name"": ""P2"", ""rect"": true}, {""name"": ""P3"", ""rect"": true}]},
+                    {""name"": ""Dots"", ""components"": [{""type"": ""UnityEngine.UI.ToggleGroup""},
+                        {""type"": ""Minevex.PageController"", ""fields"": {""scrollPage"": {""ref"": """", ""type"": ""Minevex.ScrollPage""}}}],
+                        ""children"": [{""name"": ""Toggle"", ""active"": false, ""components"": [{""type"": ""UnityEngine.UI.Toggle"",
+                            ""fields"": {""mGroup"": {""ref"": ""Dots"", ""type"": ""UnityEngine.UI.ToggleGroup""}}}]}]}]}");
+            GameObject view = Object.Instantiate(Resources.Load<GameObject>("UI/widget/Pages"));
+            var scroll = view.GetComponent<ScrollRect>();
+            EngineLoop.Step();
+            scroll.horizontalNormalizedPosition = 0f;
+
+            Input.SetMouse(Vector2.zero, true);
+            EngineLoop.Step();
+            scroll.horizontalNormalizedPosition = 0.3f;
+            Input.SetMouse(Vector2.zero, false);
+            EngineLoop.Step();
+
+            Assert.Equal(1, view.GetComponentInChildren<PageController>().PageIndex);
+            Assert.Equal(new[] { false, true, false }, System.Array.ConvertAll(view.transform.Find("Dots").GetComponentsInChildren<Toggle>(), t => t.isOn));
+        }
+
+        [Fact]
         public void SoundManagerPlaysSwitchesWithAFadeAndStops()
         {
             var sound = new GameObject("Game").AddComponent<SoundManager>();
