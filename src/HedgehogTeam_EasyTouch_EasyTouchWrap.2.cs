@@ -4,6 +4,330 @@ using LuaInterface;
 public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 {
 	/// <summary>
+	/// Same rules as set_On_DoubleTap, for On_Cancel. A -= detaches at most one script handler and
+	/// always frees the passed function.
+	/// </summary>
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_On_Cancel(IntPtr L)
+	{
+		try
+		{
+			EventObject arg0=null;
+
+			if (LuaDLL.lua_isuserdata(L,2)!=0)
+			{
+			arg0=(EventObject)ToLua.ToObject(L,2);
+			}
+			else
+			{
+				return LuaDLL.luaL_throw(L,"The event 'HedgehogTeam.EasyTouch.EasyTouch.On_Cancel' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+			}
+			if (arg0.op==EventOp.Add)
+			{
+				HedgehogTeam.EasyTouch.EasyTouch.TouchCancelHandler da1=(HedgehogTeam.EasyTouch.EasyTouch.TouchCancelHandler)DelegateFactory.CreateDelegate(typeof(HedgehogTeam.EasyTouch.EasyTouch.TouchCancelHandler),arg0.func);
+				HedgehogTeam.EasyTouch.EasyTouch.On_Cancel+=da1;
+
+			}
+			else if (arg0.op==EventOp.Sub)
+			{
+				HedgehogTeam.EasyTouch.EasyTouch.TouchCancelHandler da1=(HedgehogTeam.EasyTouch.EasyTouch.TouchCancelHandler)LuaMisc.GetEventHandler(null,typeof(HedgehogTeam.EasyTouch.EasyTouch),"On_Cancel");
+				Delegate[] ds=da1.GetInvocationList();
+				LuaState ls=LuaState.Get(L);
+
+				for (int i=0;i<ds.Length;i++)
+				{
+					da1=(HedgehogTeam.EasyTouch.EasyTouch.TouchCancelHandler)ds[i];
+					LuaDelegate ld=da1.Target as LuaDelegate;
+					if (ld!=null && ld.func==arg0.func)
+					{
+						HedgehogTeam.EasyTouch.EasyTouch.On_Cancel-=da1;
+						ls.DelayDispose(ld.func);
+						break;
+					}
+				}
+
+				arg0.func.Dispose();
+			}
+
+			return 0;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L,e);
+		}
+	}
+
+	/// <summary>
+	/// Same rules as set_On_DoubleTap, for On_Cancel2Fingers. A -= detaches at most one script handler and
+	/// always frees the passed function.
+	/// </summary>
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_On_Cancel2Fingers(IntPtr L)
+	{
+		try
+		{
+			EventObject arg0=null;
+
+			if (LuaDLL.lua_isuserdata(L,2)!=0)
+			{
+			arg0=(EventObject)ToLua.ToObject(L,2);
+			}
+			else
+			{
+				return LuaDLL.luaL_throw(L,"The event 'HedgehogTeam.EasyTouch.EasyTouch.On_Cancel2Fingers' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+			}
+			if (arg0.op==EventOp.Add)
+			{
+				HedgehogTeam.EasyTouch.EasyTouch.Cancel2FingersHandler da1=(HedgehogTeam.EasyTouch.EasyTouch.Cancel2FingersHandler)DelegateFactory.CreateDelegate(typeof(HedgehogTeam.EasyTouch.EasyTouch.Cancel2FingersHandler),arg0.func);
+				HedgehogTeam.EasyTouch.EasyTouch.On_Cancel2Fingers+=da1;
+
+			}
+			else if (arg0.op==EventOp.Sub)
+			{
+				HedgehogTeam.EasyTouch.EasyTouch.Cancel2FingersHandler da1=(HedgehogTeam.EasyTouch.EasyTouch.Cancel2FingersHandler)LuaMisc.GetEventHandler(null,typeof(HedgehogTeam.EasyTouch.EasyTouch),"On_Cancel2Fingers");
+				Delegate[] ds=da1.GetInvocationList();
+				LuaState ls=LuaState.Get(L);
+
+				for (int i=0;i<ds.Length;i++)
+				{
+					da1=(HedgehogTeam.EasyTouch.EasyTouch.Cancel2FingersHandler)ds[i];
+					LuaDelegate ld=da1.Target as LuaDelegate;
+					if (ld!=null && ld.func==arg0.func)
+					{
+						HedgehogTeam.EasyTouch.EasyTouch.On_Cancel2Fingers-=da1;
+						ls.DelayDispose(ld.func);
+						break;
+					}
+				}
+
+				arg0.func.Dispose();
+			}
+
+			return 0;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L,e);
+		}
+	}
+
+	/// <summary>
+	/// Same rules as set_On_DoubleTap, for On_TouchStart. A -= detaches at most one script handler and
+	/// always frees the passed function.
+	/// </summary>
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_On_TouchStart(IntPtr L)
+	{
+		try
+		{
+			EventObject arg0=null;
+
+			if (LuaDLL.lua_isuserdata(L,2)!=0)
+			{
+			arg0=(EventObject)ToLua.ToObject(L,2);
+			}
+			else
+			{
+				return LuaDLL.luaL_throw(L,"The event 'HedgehogTeam.EasyTouch.EasyTouch.On_TouchStart' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+			}
+			if (arg0.op==EventOp.Add)
+			{
+				HedgehogTeam.EasyTouch.EasyTouch.TouchStartHandler da1=(HedgehogTeam.EasyTouch.EasyTouch.TouchStartHandler)DelegateFactory.CreateDelegate(typeof(HedgehogTeam.EasyTouch.EasyTouch.TouchStartHandler),arg0.func);
+				HedgehogTeam.EasyTouch.EasyTouch.On_TouchStart+=da1;
+
+			}
+			else if (arg0.op==EventOp.Sub)
+			{
+				HedgehogTeam.EasyTouch.EasyTouch.TouchStartHandler da1=(HedgehogTeam.EasyTouch.EasyTouch.TouchStartHandler)LuaMisc.GetEventHandler(null,typeof(HedgehogTeam.EasyTouch.EasyTouch),"On_TouchStart");
+				Delegate[] ds=da1.GetInvocationList();
+				LuaState ls=LuaState.Get(L);
+
+				for (int i=0;i<ds.Length;i++)
+				{
+					da1=(HedgehogTeam.EasyTouch.EasyTouch.TouchStartHandler)ds[i];
+					LuaDelegate ld=da1.Target as LuaDelegate;
+					if (ld!=null && ld.func==arg0.func)
+					{
+						HedgehogTeam.EasyTouch.EasyTouch.On_TouchStart-=da1;
+						ls.DelayDispose(ld.func);
+						break;
+					}
+				}
+
+				arg0.func.Dispose();
+			}
+
+			return 0;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L,e);
+		}
+	}
+
+	/// <summary>
+	/// Same rules as set_On_DoubleTap, for On_TouchDown. A -= detaches at most one script handler and
+	/// always frees the passed function.
+	/// </summary>
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_On_TouchDown(IntPtr L)
+	{
+		try
+		{
+			EventObject arg0=null;
+
+			if (LuaDLL.lua_isuserdata(L,2)!=0)
+			{
+			arg0=(EventObject)ToLua.ToObject(L,2);
+			}
+			else
+			{
+				return LuaDLL.luaL_throw(L,"The event 'HedgehogTeam.EasyTouch.EasyTouch.On_TouchDown' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+			}
+			if (arg0.op==EventOp.Add)
+			{
+				HedgehogTeam.EasyTouch.EasyTouch.TouchDownHandler da1=(HedgehogTeam.EasyTouch.EasyTouch.TouchDownHandler)DelegateFactory.CreateDelegate(typeof(HedgehogTeam.EasyTouch.EasyTouch.TouchDownHandler),arg0.func);
+				HedgehogTeam.EasyTouch.EasyTouch.On_TouchDown+=da1;
+
+			}
+			else if (arg0.op==EventOp.Sub)
+			{
+				HedgehogTeam.EasyTouch.EasyTouch.TouchDownHandler da1=(HedgehogTeam.EasyTouch.EasyTouch.TouchDownHandler)LuaMisc.GetEventHandler(null,typeof(HedgehogTeam.EasyTouch.EasyTouch),"On_TouchDown");
+				Delegate[] ds=da1.GetInvocationList();
+				LuaState ls=LuaState.Get(L);
+
+				for (int i=0;i<ds.Length;i++)
+				{
+					da1=(HedgehogTeam.EasyTouch.EasyTouch.TouchDownHandler)ds[i];
+					LuaDelegate ld=da1.Target as LuaDelegate;
+					if (ld!=null && ld.func==arg0.func)
+					{
+						HedgehogTeam.EasyTouch.EasyTouch.On_TouchDown-=da1;
+						ls.DelayDispose(ld.func);
+						break;
+					}
+				}
+
+				arg0.func.Dispose();
+			}
+
+			return 0;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L,e);
+		}
+	}
+
+	/// <summary>
+	/// Same rules as set_On_DoubleTap, for On_TouchUp. A -= detaches at most one script handler and
+	/// always frees the passed function.
+	/// </summary>
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_On_TouchUp(IntPtr L)
+	{
+		try
+		{
+			EventObject arg0=null;
+
+			if (LuaDLL.lua_isuserdata(L,2)!=0)
+			{
+			arg0=(EventObject)ToLua.ToObject(L,2);
+			}
+			else
+			{
+				return LuaDLL.luaL_throw(L,"The event 'HedgehogTeam.EasyTouch.EasyTouch.On_TouchUp' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+			}
+			if (arg0.op==EventOp.Add)
+			{
+				HedgehogTeam.EasyTouch.EasyTouch.TouchUpHandler da1=(HedgehogTeam.EasyTouch.EasyTouch.TouchUpHandler)DelegateFactory.CreateDelegate(typeof(HedgehogTeam.EasyTouch.EasyTouch.TouchUpHandler),arg0.func);
+				HedgehogTeam.EasyTouch.EasyTouch.On_TouchUp+=da1;
+
+			}
+			else if (arg0.op==EventOp.Sub)
+			{
+				HedgehogTeam.EasyTouch.EasyTouch.TouchUpHandler da1=(HedgehogTeam.EasyTouch.EasyTouch.TouchUpHandler)LuaMisc.GetEventHandler(null,typeof(HedgehogTeam.EasyTouch.EasyTouch),"On_TouchUp");
+				Delegate[] ds=da1.GetInvocationList();
+				LuaState ls=LuaState.Get(L);
+
+				for (int i=0;i<ds.Length;i++)
+				{
+					da1=(HedgehogTeam.EasyTouch.EasyTouch.TouchUpHandler)ds[i];
+					LuaDelegate ld=da1.Target as LuaDelegate;
+					if (ld!=null && ld.func==arg0.func)
+					{
+						HedgehogTeam.EasyTouch.EasyTouch.On_TouchUp-=da1;
+						ls.DelayDispose(ld.func);
+						break;
+					}
+				}
+
+				arg0.func.Dispose();
+			}
+
+			return 0;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L,e);
+		}
+	}
+
+	/// <summary>
+	/// Same rules as set_On_DoubleTap, for On_SimpleTap. A -= detaches at most one script handler and
+	/// always frees the passed function.
+	/// </summary>
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_On_SimpleTap(IntPtr L)
+	{
+		try
+		{
+			EventObject arg0=null;
+
+			if (LuaDLL.lua_isuserdata(L,2)!=0)
+			{
+			arg0=(EventObject)ToLua.ToObject(L,2);
+			}
+			else
+			{
+				return LuaDLL.luaL_throw(L,"The event 'HedgehogTeam.EasyTouch.EasyTouch.On_SimpleTap' can only appear on the left hand side of += or -= when used outside of the type 'HedgehogTeam.EasyTouch.EasyTouch'");
+			}
+			if (arg0.op==EventOp.Add)
+			{
+				HedgehogTeam.EasyTouch.EasyTouch.SimpleTapHandler da1=(HedgehogTeam.EasyTouch.EasyTouch.SimpleTapHandler)DelegateFactory.CreateDelegate(typeof(HedgehogTeam.EasyTouch.EasyTouch.SimpleTapHandler),arg0.func);
+				HedgehogTeam.EasyTouch.EasyTouch.On_SimpleTap+=da1;
+
+			}
+			else if (arg0.op==EventOp.Sub)
+			{
+				HedgehogTeam.EasyTouch.EasyTouch.SimpleTapHandler da1=(HedgehogTeam.EasyTouch.EasyTouch.SimpleTapHandler)LuaMisc.GetEventHandler(null,typeof(HedgehogTeam.EasyTouch.EasyTouch),"On_SimpleTap");
+				Delegate[] ds=da1.GetInvocationList();
+				LuaState ls=LuaState.Get(L);
+
+				for (int i=0;i<ds.Length;i++)
+				{
+					da1=(HedgehogTeam.EasyTouch.EasyTouch.SimpleTapHandler)ds[i];
+					LuaDelegate ld=da1.Target as LuaDelegate;
+					if (ld!=null && ld.func==arg0.func)
+					{
+						HedgehogTeam.EasyTouch.EasyTouch.On_SimpleTap-=da1;
+						ls.DelayDispose(ld.func);
+						break;
+					}
+				}
+
+				arg0.func.Dispose();
+			}
+
+			return 0;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L,e);
+		}
+	}
+
+	/// <summary>
 	/// Marks this as a Lua C function callable from native code, which is required where managed
 	/// code is compiled ahead of time.
 	/// </summary>

@@ -31,12 +31,12 @@ public partial class HedgehogTeam_EasyTouch_EasyTouchWrap
 		L.RegVar("secondFingerTexture", get_secondFingerTexture, null);
 		L.RegVar("instance", get_instance, null);
 		L.RegVar("current", get_current, null);
-		L.RegVar("On_Cancel", get_On_Cancel, null);
-		L.RegVar("On_Cancel2Fingers", get_On_Cancel2Fingers, null);
-		L.RegVar("On_TouchStart", get_On_TouchStart, null);
-		L.RegVar("On_TouchDown", get_On_TouchDown, null);
-		L.RegVar("On_TouchUp", get_On_TouchUp, null);
-		L.RegVar("On_SimpleTap", get_On_SimpleTap, null);
+		L.RegVar("On_Cancel", get_On_Cancel, set_On_Cancel);
+		L.RegVar("On_Cancel2Fingers", get_On_Cancel2Fingers, set_On_Cancel2Fingers);
+		L.RegVar("On_TouchStart", get_On_TouchStart, set_On_TouchStart);
+		L.RegVar("On_TouchDown", get_On_TouchDown, set_On_TouchDown);
+		L.RegVar("On_TouchUp", get_On_TouchUp, set_On_TouchUp);
+		L.RegVar("On_SimpleTap", get_On_SimpleTap, set_On_SimpleTap);
 		L.RegVar("On_DoubleTap", get_On_DoubleTap, set_On_DoubleTap);
 		L.RegVar("On_LongTapStart", get_On_LongTapStart, set_On_LongTapStart);
 		L.RegVar("On_LongTap", get_On_LongTap, set_On_LongTap);

@@ -28,9 +28,11 @@ public static class LuaBinder
 		Minevex_SocketIOWrap.Register(L);
 		Minevex_StatisticsWrap.Register(L);
 		Minevex_StringExtensionWrap.Register(L);
+		Minevex_LuaHelperWrap.Register(L);
 		Minevex_JsonWrap.Register(L);
 		Minevex_PopupWrap.Register(L);
 		Minevex_LongPressButtonWrap.Register(L);
+		Minevex_UINodeWrap.Register(L);
 		Minevex_UIHiddenLongPressButtonWrap.Register(L);
 		Minevex_ToggleButtonWrap.Register(L);
 		Minevex_ToggleButtonGroupWrap.Register(L);
