@@ -425,11 +425,6 @@ public class Minevex_UINodeWrap
 		return result;
 	}
 
-	/// <summary>
-	/// Vector2 and Vector3 both arrive as tables, which CheckTypes takes for either, so a table
-	/// with a z field goes to the Vector3 overload and one without to the Vector2 overload, which
-	/// keeps z.
-	/// </summary>
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int SetPosition(IntPtr L)
 	{
@@ -441,7 +436,7 @@ public class Minevex_UINodeWrap
 			{
 				typeof(Minevex.UINode),
 				typeof(UnityEngine.Vector3)
-			}) && IsVector3(L, 2))
+			}))
 			{
 				Minevex.UINode uINode = (Minevex.UINode)ToLua.ToObject(L, 1);
 				UnityEngine.Vector3 pos = ToLua.ToVector3(L, 2);
@@ -497,21 +492,6 @@ public class Minevex_UINodeWrap
 			result = LuaDLL.toluaL_exception(L, e, null);
 		}
 		return result;
-	}
-
-	/// <summary>
-	/// True for a boxed Vector3 or a table with a z field.
-	/// </summary>
-	private static bool IsVector3(IntPtr L, int pos)
-	{
-		if (LuaDLL.lua_type(L, pos) == LuaTypes.LUA_TTABLE)
-		{
-			LuaTable table = ToLua.CheckLuaTable(L, pos);
-			bool hasZ = table["z"] != null;
-			table.Dispose();
-			return hasZ;
-		}
-		return ToLua.ToObject(L, pos) is UnityEngine.Vector3;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]

@@ -591,14 +591,14 @@ namespace LuaInterface
                 }
                 return true;
             }
-            if (t == typeof(Vector2))
+            if (t == typeof(Vector2) || t == typeof(Vector3))
             {
-                result = check ? null : (object)ToVector2(L, stackPos);
-                return true;
-            }
-            if (t == typeof(Vector3))
-            {
-                result = check ? null : (object)ToVector3(L, stackPos);
+                // The two are distinct types in tolua: in an overload check, a table with z is a Vector3, one without a Vector2.
+                if (check)
+                {
+                    return float.IsNaN(GetNumber(L, stackPos, "z", float.NaN)) == (t == typeof(Vector2));
+                }
+                result = t == typeof(Vector2) ? (object)ToVector2(L, stackPos) : ToVector3(L, stackPos);
                 return true;
             }
             if (t == typeof(Color))
