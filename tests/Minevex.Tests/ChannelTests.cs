@@ -99,9 +99,11 @@ namespace Minevex.Tests
         }
 
         [Fact]
-        public void LuaHelperEncodings()
+        public void LuaHelperEncodingsAnswerLuaAndAWrongTypeNamesTheMethod()
         {
-            StartLua(@"function Table() return {1, 2, {3, 'a'}} end");
+            StartLua(@"
+                function Hash() return Minevex.LuaHelper.CalcMD5Hash({1, 2, {3, 'a'}}, 'salt'), Minevex.LuaHelper.ToBase64String('hi') end
+                function Wrong() return pcall(Minevex.LuaHelper.CalcMD5Hash, {1}, true) end");
             var gzipped = new MemoryStream();
             using (var gzip = new GZipStream(gzipped, CompressionLevel.Optimal, true))
             {
@@ -111,8 +113,10 @@ namespace Minevex.Tests
 
             Assert.Equal("{\"gift\":\"café\"}", LuaHelper.DecryptBase64String(secret, "k3y"));
             Assert.NotEqual(secret, LuaHelper.EncryptToBase64String("{\"gift\":\"café\"}", "k3y"));
-            Assert.Equal("aGk=", LuaHelper.ToBase64String("hi"));
-            Assert.Equal(Md5("123asalt"), LuaHelper.CalcMD5Hash((LuaTable)LuaManager.Instance.CallFunction("Table")[0], "salt"));
+            Assert.Equal(new object[] { Md5("123asalt"), "aGk=" }, LuaManager.Instance.CallFunction("Hash"));
+            object[] wrong = LuaManager.Instance.CallFunction("Wrong");
+            Assert.Equal(false, wrong[0]);
+            Assert.Contains("Minevex.LuaHelper.CalcMD5Hash", (string)wrong[1]);
         }
 
         static string Md5(string s)

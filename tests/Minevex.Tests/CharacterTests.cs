@@ -194,8 +194,14 @@ namespace Minevex.Tests
         }
 
         [Fact]
-        public void ExploreActorWalksToAPointAndTheCameraStaysOnTheMap()
+        public void ExploreMapSetUpFromLuaWalksTheActorAndOpensAnEncountersDetail()
         {
+            StartLua(Recorder + @"
+                function Explore(map)
+                    Minevex.LuaHelper.InitActor(map, 'Explore/hero', {x = 100, y = 0}, '')
+                    Minevex.LuaHelper.InitEncounter(map, 1, 'Explore/hero', 'Eve', 'Explore/title', true, Record('detail'), Record('add'))
+                end
+                function Walk(map, point) Minevex.LuaHelper.ActorGotoPoint(map, point, Record('arrived'), false) end");
             var camera = new GameObject("Main Camera").AddComponent<Camera>();
             camera.gameObject.tag = "MainCamera";
             camera.orthographicSize = 3.6f;
@@ -218,20 +224,19 @@ namespace Minevex.Tests
             // The map's art, which a prefab file cannot name: a 20 x 10 unit background centred on the origin.
             prefab.transform.Find("Content/bg").GetComponent<SpriteRenderer>().sprite = res.LoadSprite("Explore/bg.png");
             GameObject map = Object.Instantiate(prefab);
-            var controller = map.GetComponent<ExploreMapController>();
+            Resource("UI/explore/explore_other.prefab", @"{""name"": ""select"", ""children"": [{""name"": ""BtnInfo"", ""components"": [{""type"": ""UnityEngine.UI.Button""}]},
+                {""name"": ""BtnAdd"", ""components"": [{""type"": ""UnityEngine.UI.Button""}]}]}");
 
-            controller.InitActor(new Vector2(100f, 0f), "Explore/hero");
-            controller.InitEncounter(1, "Explore/hero", "Eve", "Explore/title", true, null, null);
+            LuaManager.Instance.CallFunction("Explore", map);
 
             // Zoomed out to 4.5, the view is 16 units wide: its right edge stops at the map's, x = 10.
             Assert.Equal(4.5f, camera.orthographicSize);
             Assert.Equal(2f, camera.transform.position.x, 3);
             Assert.Equal("Eve", map.transform.Find("Encounter/1/Other/title/TxtName").GetComponent<Text>().text);
             Transform spine = map.transform.Find("Actor/spine");
-            bool arrived = false;
-            controller.ActorGotoPoint(map.transform.Find("Point").gameObject, () => arrived = true, false);
+            LuaManager.Instance.CallFunction("Walk", map, map.transform.Find("Point").gameObject);
             Assert.True(EngineLoop.StepUntil(() => spine.GetComponent<SkeletonAnimation>().state.GetAnimation(0) == "run5"));
-            Assert.True(EngineLoop.StepUntil(() => arrived));
+            Assert.True(EngineLoop.StepUntil(() => Log() == "arrived"));
 
             Assert.Equal(new Vector3(99f, 0.5f, 0f), map.transform.Find("Actor").position);
             Assert.True(spine.localScale.x < 0f);
@@ -239,6 +244,9 @@ namespace Minevex.Tests
             // While actors move, the lower one (the encounter at y = -1) is drawn over the actor.
             Assert.Equal(2, map.transform.Find("Encounter/1").GetComponent<Canvas>().sortingOrder);
             Assert.Equal(1, spine.GetComponent<SkeletonAnimation>().sortingOrder);
+            Click(map.transform.Find("Encounter/1/Other/Button").gameObject);
+            Click(map.transform.Find("Encounter/1/Other/select/BtnInfo").gameObject);
+            Assert.Equal("detail", Log());
         }
 
         [Fact]

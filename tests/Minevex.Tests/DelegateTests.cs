@@ -64,27 +64,25 @@ namespace Minevex.Tests
                 local ET = HedgehogTeam.EasyTouch.EasyTouch
                 local taps = 0
                 local function onTap(gesture) taps = taps + 1 end
-                function Add() ET.On_DoubleTap = ET.On_DoubleTap + onTap end
-                function Remove() ET.On_DoubleTap = ET.On_DoubleTap - onTap end
+                function Add() ET.On_SimpleTap = ET.On_SimpleTap + onTap end
+                function Remove() ET.On_SimpleTap = ET.On_SimpleTap - onTap end
                 function Taps() return taps end");
-            void DoubleTap()
+            void Tap()
             {
-                foreach (bool down in new[] { true, false, true, false })
-                {
-                    Input.SetMouse(new Vector2(100, 100), down);
-                }
-                for (int i = 0; i < 6; i++)
+                Input.SetMouse(new Vector2(100, 100), true);
+                Input.SetMouse(new Vector2(100, 100), false);
+                for (int i = 0; i < 3; i++)
                 {
                     EngineLoop.Step();
                 }
             }
 
             LuaManager.Instance.CallFunction("Add");
-            DoubleTap();
+            Tap();
             Assert.Equal(1.0, LuaManager.Instance.CallFunction("Taps")[0]);
             LuaManager.Instance.CallFunction("Remove");
             EngineLoop.StepUntil(() => Time.time > 2f);
-            DoubleTap();
+            Tap();
             Assert.Equal(1.0, LuaManager.Instance.CallFunction("Taps")[0]);
         }
     }

@@ -386,21 +386,28 @@ namespace Minevex.Tests
         }
 
         [Fact]
-        public void HiddenLongPressButtonListenersFireUntilRemoved()
+        public void HiddenLongPressButtonMadeFromLuaTakesATapUntilItsListenersAreRemoved()
         {
-            StartLua(Recorder);
-            var button = new UIHiddenLongPressButton("Hidden", 0, 0, 100, 100, 0.5f, 0f, true);
-            LuaFunction click = Handler("click");
-            button.AddClickListener(click);
-            button.AddPressDownListener(Handler("down"));
-            GameObject go = GameObject.Find("Hidden");
+            StartLua(Recorder + @"
+                local hidden, click
+                function Make(layer)
+                    hidden = Minevex.UIHiddenLongPressButton.New('Hidden', 0, 0, 100, 100, 0.5, 0, true)
+                    hidden:AddTo(layer)
+                    click = Record('click')
+                    hidden:AddClickListener(click)
+                    hidden:AddPressDownListener(Record('down'))
+                    return hidden.gameObject
+                end
+                function Remove() hidden:RemoveClickListener(click) hidden:RemoveAllPressDownListeners() end");
+            var layer = new GameObject("Layer", typeof(RectTransform));
+            var go = (GameObject)LuaManager.Instance.CallFunction("Make", layer)[0];
             EngineLoop.Step();
 
+            Assert.Same(layer.transform, go.transform.parent);
             ExecuteEvents.Execute(go, Pointer(Vector2.zero), ExecuteEvents.pointerDownHandler);
             Click(go);
             Assert.Equal("down click", Log());
-            button.RemoveClickListener(click);
-            button.RemoveAllPressDownListeners();
+            LuaManager.Instance.CallFunction("Remove");
             ExecuteEvents.Execute(go, Pointer(Vector2.zero), ExecuteEvents.pointerDownHandler);
             Click(go);
             Assert.Equal("", Log());
