@@ -32,6 +32,7 @@ namespace Player
         public static void Update()
         {
             Common();
+            MainCamera();
             Loading();
             GameObject loading2 = new GameObject("loading_2", typeof(RectTransform));
             Make(loading2, "TxtAppVersion", typeof(Text));
@@ -54,14 +55,22 @@ namespace Player
         public static void MainScene()
         {
             Common();
+            MainCamera();
             new GameObject("Scene");
             Loading();
+        }
+
+        /// <summary>The scene's camera, tagged MainCamera, looking at the scene from z = -10.</summary>
+        static void MainCamera()
+        {
+            new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" }.transform.position = new Vector3(0f, 0f, -10f);
         }
 
         /// <summary>What every scene has: the UI canvas with its layers, the effect layer, the UI camera, events.</summary>
         static void Common()
         {
             var canvas = new GameObject("UICanvas", typeof(RectTransform), typeof(Canvas), typeof(CanvasScaler), typeof(GraphicRaycaster));
+            canvas.GetComponent<CanvasScaler>().uiScaleMode = CanvasScaler.ScaleMode.ScaleWithScreenSize;
             foreach (string layer in new[] { "Notify", "Popup", "Loading", "Widget" })
             {
                 Make(canvas, layer);
@@ -74,7 +83,9 @@ namespace Player
         static void Loading()
         {
             var loading = new GameObject("loading");
-            GameObject ui = Make(loading, "UICanvas");
+            // Its own canvas, drawn below the game's UI canvas and so below the popups shown over it.
+            GameObject ui = Make(loading, "UICanvas", typeof(Canvas), typeof(GraphicRaycaster));
+            ui.GetComponent<Canvas>().sortingOrder = -1;
             Make(ui, "Text", typeof(Text));
             Make(ui, "Btn", typeof(Image), typeof(LongPressButton));
             ui.SetActive(false);

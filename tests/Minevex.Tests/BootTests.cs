@@ -95,6 +95,28 @@ namespace Minevex.Tests
         }
 
         [Fact]
+        public void ATapOnTheOkOfAConfirmPopupOverTheLoadingViewAnswersTrue()
+        {
+            StandInServer.Set("{\"notice\": \"Welcome back\"}");
+            Player.Scenes.Install();
+            AwaitPopup("Welcome back");
+            GameObject loadingButton = GameObject.Find("loading/UICanvas/Btn");
+            Assert.True(loadingButton.activeInHierarchy);
+            bool? answer = null;
+
+            GameObject popup = GameManager.Instance.CreateConfirmPopupAndInit("Sure?", ok => answer = ok);
+            EngineLoop.Step();
+            Vector2 at = popup.GetComponent<Popup>().btnOk.transform.position;
+            // The loading view's button under the same point (its view covers the screen): the popup layer is drawn above it.
+            loadingButton.transform.localPosition = at - new Vector2(Screen.width / 2f, Screen.height / 2f);
+            Input.SetMouse(at, true);
+            Input.SetMouse(at, false);
+
+            Assert.True(EngineLoop.StepUntil(() => answer != null));
+            Assert.True(answer);
+        }
+
+        [Fact]
         public void ASecondStartAtTheNewVersionDownloadsNothing()
         {
             Player.Scenes.Install();

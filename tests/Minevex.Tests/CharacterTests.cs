@@ -215,7 +215,7 @@ namespace Minevex.Tests
                     ""fields"": {""content"": {""ref"": ""Content""}, ""actor"": {""ref"": ""Actor""}, ""encounter"": {""ref"": ""Encounter""}}}],
                 ""children"": [{""name"": ""Content"", ""children"": [{""name"": ""bg"", ""components"": [{""type"": ""UnityEngine.SpriteRenderer""}]}]},
                     {""name"": ""Actor"", ""components"": [{""type"": ""Minevex.ExploreActorMe""}]},
-                    {""name"": ""Encounter"", ""children"": [{""name"": ""1"", ""components"": [{""type"": ""UnityEngine.Canvas""},
+                    {""name"": ""Encounter"", ""children"": [{""name"": ""1"", ""components"": [{""type"": ""UnityEngine.Canvas"", ""fields"": {""renderMode"": ""WorldSpace""}},
                         {""type"": ""UnityEngine.Transform"", ""fields"": {""localPosition"": [98, -1, 0]}}],
                         ""children"": [{""name"": ""Other"", ""components"": [{""type"": ""Minevex.ExploreActorOther""}],
                             ""children"": [{""name"": ""Button"", ""components"": [{""type"": ""UnityEngine.UI.Button""}]}]}]}]},

@@ -116,7 +116,7 @@ namespace Minevex.Tests
         }
 
         [Fact]
-        public void ATapPlacesTheTapEffectAndTheBackKeyAsksToQuit()
+        public void ATouchPlacesTheTapEffectAndTheBackKeyAsksToQuit()
         {
             Started();
             Channel.Instance.Init((ok, msg) => { });
@@ -124,8 +124,8 @@ namespace Minevex.Tests
             Transform effects = HierarchyManager.Instance.TopEffect.transform;
             int popups = HierarchyManager.Instance.TopPopup.transform.childCount;
 
-            Input.SetMouse(new Vector2(640, 360), true);
-            Input.SetMouse(new Vector2(640, 360), false);
+            Input.SetTouch(0, new Vector2(640, 360), true);
+            Input.SetTouch(0, new Vector2(640, 360), false);
             Input.PressKey(KeyCode.Escape);
             for (int i = 0; i < 4; i++)
             {
@@ -135,6 +135,34 @@ namespace Minevex.Tests
             Assert.Equal(1, effects.childCount);
             Assert.True(effects.GetChild(0).GetComponent<SkeletonAnimation>().ignoreTimeScale);
             Assert.Equal(popups + 1, HierarchyManager.Instance.TopPopup.transform.childCount);
+        }
+
+        [Fact]
+        public void AnExploreMapWakesOnTheScenesMainCamera()
+        {
+            Started();
+            var map = new GameObject("map");
+            map.SetActive(false);
+            var controller = map.AddComponent<ExploreMapController>();
+            typeof(ExploreMapController).GetField("content", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(controller, new GameObject("Content").transform);
+
+            map.SetActive(true);
+
+            Assert.Equal(5f / 0.8f, Camera.main.orthographicSize, 3);
+        }
+
+        [Fact]
+        public void AWebViewOverACentredRectIsInsetToItOnTheScreen()
+        {
+            Started();
+            var rect = new GameObject("Page", typeof(RectTransform)).GetComponent<RectTransform>();
+            rect.SetParent(HierarchyManager.Instance.TopWidget.transform, false);
+            rect.sizeDelta = new Vector2(400, 300);
+
+            new WebView(rect);
+
+            var insets = (UniWebViewEdgeInsets)GameObject.Find("webview").GetComponent<UniWebView>().insets;
+            Assert.Equal((210, 440, 210, 440), (insets.top, insets.left, insets.bottom, insets.right));
         }
 
         [Fact]

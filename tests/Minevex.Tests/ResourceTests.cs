@@ -54,6 +54,18 @@ namespace Minevex.Tests
         }
 
         [Fact]
+        public void LoadMaterialGivesAMaterialFromABundle()
+        {
+            Bundles(Application.streamingAssetsPath, "Package/effect/glow.mat,package/m.unity3d\n",
+                ("package/m.unity3d", new[] { ("glow.mat", Text("Sprites/Default")) }));
+            ResourceManager res = InitResources();
+
+            Material glow = res.LoadMaterial("Package/effect/glow.mat");
+
+            Assert.Equal("Sprites/Default", glow.shader.name);
+        }
+
+        [Fact]
         public void ClearCacheByCatalogDropsOnlyWhatThatCatalogUsed()
         {
             Bundles(Application.streamingAssetsPath, "Package/ui/a.png,package/t.unity3d\nPackage/ui/b.png,package/u.unity3d\n",

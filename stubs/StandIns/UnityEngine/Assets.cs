@@ -250,6 +250,11 @@ namespace UnityEngine
             {
                 asset = Prefab.Load(name, bytes);
             }
+            else if (type == typeof(Material))
+            {
+                // A material file holds the name of its shader.
+                asset = new Material(Shader.Find(Encoding.UTF8.GetString(bytes).Trim()));
+            }
             else if (type == typeof(AssetBundleManifest))
             {
                 asset = AssetBundleManifest.Parse(Encoding.UTF8.GetString(bytes));

@@ -1,5 +1,5 @@
 // Stand-in for the Unity player's frame loop (not a Unity API): the host or a test calls EngineLoop.Step() once a
-// frame. A frame advances Time, runs Start, Update, Invoke, coroutines, onUpdate hooks (tweens), LateUpdate,
+// frame. A frame advances Time, lays out the root overlay canvases, runs Start, Update, Invoke, coroutines, onUpdate hooks (tweens), LateUpdate,
 // end-of-frame coroutines and then the destroys that were asked for. Unity's messages are found by reflection,
 // private ones included.
 using System;
@@ -120,6 +120,10 @@ namespace UnityEngine
                 sDoneNextFrame.Clear();
             }
             foreach (AsyncOperation op in ops) op.SetDone();
+            foreach (Component c in sComponents.ToArray())
+            {
+                if (c is Canvas canvas && canvas.isActiveAndEnabled) canvas.PlaceOnScreen();
+            }
             foreach (MonoBehaviour mb in Live())
             {
                 if (!mb.mStarted && mb.isActiveAndEnabled)

@@ -176,6 +176,18 @@ namespace UnityEngine
                 else if (touch.deltaPosition != Vector2.zero) touch.phase = TouchPhase.Moved;
                 sTouches[index] = touch;
             }
+            // As with Unity's simulateMouseWithTouches (on by default), the first touch is also the mouse's button 0.
+            if (sTouches.Count > 0)
+            {
+                Touch first = sTouches[0];
+                sMousePosition = new Vector3(first.position.x, first.position.y, 0f);
+                bool held = first.phase != TouchPhase.Ended && first.phase != TouchPhase.Canceled;
+                if (sMouseHeld[0] != held)
+                {
+                    sMouseHeld[0] = held;
+                    if (held) sMouseDown[0] = true; else sMouseUp[0] = true;
+                }
+            }
         }
 
         /// <summary>Forgets all input, queued or current (EngineLoop.Reset).</summary>

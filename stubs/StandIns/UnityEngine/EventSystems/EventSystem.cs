@@ -1,9 +1,9 @@
 // Stand-in for UnityEngine.EventSystems.EventSystem with a plain pointer input module: the last enabled one is
 // `current`. Raycasts have no renderer behind them; the rule is this: every active and enabled Graphic with
 // raycastTarget, not under a CanvasGroup that blocks raycasts off, is hit when the screen point falls inside
-// its RectTransform's rect. For a screen-space canvas (overlay or camera) the screen's centre is the origin of
-// the root canvas's local space, one unit a pixel; for a world-space canvas the rect's corners are projected
-// by the canvas's worldCamera (or Camera.main). Hits are ordered topmost first: by the sortingOrder of the
+// its RectTransform's rect. Under an overlay root canvas world space is in screen pixels (see Canvas); under a
+// camera canvas, or none, the screen's centre is the origin of the root's local space, one unit a pixel; for a
+// world-space canvas the rect's corners are projected by the canvas's worldCamera (or Camera.main). Hits are ordered topmost first: by the sortingOrder of the
 // nearest Canvas (higher first), then by drawing order (later in the hierarchy first).
 // Each frame, Update turns the mouse's left button (Input) into pointer events: enter/exit as the hit under
 // the mouse changes, down on press, up and click (when released over the pressed object) on release.
@@ -125,7 +125,7 @@ namespace UnityEngine.EventSystems
             }
             Transform space = root != null ? root.transform : rt.root;
             Vector2 centred = screenPoint - new Vector2(Screen.width / 2f, Screen.height / 2f);
-            Vector3 local = rt.InverseTransformPoint(space.TransformPoint(centred));
+            Vector3 local = rt.InverseTransformPoint(root != null && root.renderMode == RenderMode.ScreenSpaceOverlay ? (Vector3)screenPoint : space.TransformPoint(centred));
             return rt.rect.Contains(new Vector2(local.x, local.y));
         }
 
