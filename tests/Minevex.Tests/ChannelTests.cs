@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Text;
-using LuaInterface;
 using UnityEngine;
 using Xunit;
 
