@@ -1,7 +1,7 @@
 // Stand-in for the Unity player's frame loop (not a Unity API): the host or a test calls EngineLoop.Step() once a
-// frame. A frame advances Time, lays out the root overlay canvases, runs Start, Update, Invoke, coroutines, onUpdate hooks (tweens), LateUpdate,
-// end-of-frame coroutines and then the destroys that were asked for. Unity's messages are found by reflection,
-// private ones included.
+// frame. A frame advances Time, lays out the root overlay canvases, runs Start, Update, Invoke, coroutines,
+// onUpdate hooks (tweens), LateUpdate, end-of-frame coroutines and then the destroys that were asked for. Unity's
+// messages are found by reflection, private ones included.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -120,7 +120,7 @@ namespace UnityEngine
                 sDoneNextFrame.Clear();
             }
             foreach (AsyncOperation op in ops) op.SetDone();
-            foreach (Component c in sComponents.ToArray())
+            foreach (Component c in sComponents)
             {
                 if (c is Canvas canvas && canvas.isActiveAndEnabled) canvas.PlaceOnScreen();
             }

@@ -3,8 +3,9 @@
 // raycastTarget, not under a CanvasGroup that blocks raycasts off, is hit when the screen point falls inside
 // its RectTransform's rect. Under an overlay root canvas world space is in screen pixels (see Canvas); under a
 // camera canvas, or none, the screen's centre is the origin of the root's local space, one unit a pixel; for a
-// world-space canvas the rect's corners are projected by the canvas's worldCamera (or Camera.main). Hits are ordered topmost first: by the sortingOrder of the
-// nearest Canvas (higher first), then by drawing order (later in the hierarchy first).
+// world-space canvas the rect's corners are projected by the canvas's worldCamera (or Camera.main). Hits are
+// ordered topmost first: by the sortingOrder of the nearest Canvas (higher first), then by drawing order (later
+// in the hierarchy first).
 // Each frame, Update turns the mouse's left button (Input) into pointer events: enter/exit as the hit under
 // the mouse changes, down on press, up and click (when released over the pressed object) on release.
 using System.Collections.Generic;
@@ -123,9 +124,13 @@ namespace UnityEngine.EventSystems
                 }
                 return screenPoint.x >= min.x && screenPoint.x < max.x && screenPoint.y >= min.y && screenPoint.y < max.y;
             }
-            Transform space = root != null ? root.transform : rt.root;
-            Vector2 centred = screenPoint - new Vector2(Screen.width / 2f, Screen.height / 2f);
-            Vector3 local = rt.InverseTransformPoint(root != null && root.renderMode == RenderMode.ScreenSpaceOverlay ? (Vector3)screenPoint : space.TransformPoint(centred));
+            Vector3 world = screenPoint;
+            if (root == null || root.renderMode != RenderMode.ScreenSpaceOverlay)
+            {
+                Transform space = root != null ? root.transform : rt.root;
+                world = space.TransformPoint(screenPoint - new Vector2(Screen.width / 2f, Screen.height / 2f));
+            }
+            Vector3 local = rt.InverseTransformPoint(world);
             return rt.rect.Contains(new Vector2(local.x, local.y));
         }
 
