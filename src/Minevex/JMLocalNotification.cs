@@ -39,9 +39,8 @@ namespace Minevex
 
 		public static void NotificationRepeatMessage(int id ,int delay, int repeat, string title, string message)
 		{
-			// This overload takes milliseconds, so seconds are multiplied by 1000 in int before
-			// widening to long, and overflow past about 24 days.
-			LocalNotification.SendRepeatingNotification(id, (long)(delay*1000), (long)(repeat*1000), title, message, new Color32(0xff, 0x44, 0x44, 255));
+			// This overload takes milliseconds; seconds are widened to long before multiplying.
+			LocalNotification.SendRepeatingNotification(id, (long)delay*1000, (long)repeat*1000, title, message, new Color32(0xff, 0x44, 0x44, 255));
 
 		}
 

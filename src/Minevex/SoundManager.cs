@@ -204,9 +204,8 @@ namespace Minevex
             while (t <= s)
             {
                 t += Time.deltaTime;
-                // Volume drops by 1 per s seconds whatever musicVolume is: with musicVolume 0.5
-                // and s = 2 it reaches 0 after 1 second.
-                _audioSourceMusic.volume = Mathf.Max(0, musicVolume - t / s);
+                // Falls linearly from musicVolume: with s = 2, at t = 1 the volume is musicVolume / 2.
+                _audioSourceMusic.volume = Mathf.Max(0, musicVolume * (1 - t / s));
 
                 yield return null;
             }

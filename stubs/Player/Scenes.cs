@@ -63,7 +63,7 @@ namespace Player
         /// <summary>The scene's camera, tagged MainCamera, looking at the scene from z = -10.</summary>
         static void MainCamera()
         {
-            new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" }.transform.position = new Vector3(0f, 0f, -10f);
+            new GameObject("MainCamera", typeof(Camera)) { tag = "MainCamera" }.transform.position = new Vector3(0f, 0f, -10f);
         }
 
         /// <summary>What every scene has: the UI canvas with its layers, the effect layer, the UI camera, events.</summary>

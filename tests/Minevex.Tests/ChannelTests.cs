@@ -89,6 +89,17 @@ namespace Minevex.Tests
         }
 
         [Fact]
+        public void ANotificationRepeatingEveryThirtyDaysReachesThePluginWithThatPeriod()
+        {
+            JMLocalNotification.NotificationRepeatMessage(7, 60, 30 * 24 * 3600, "title", "message");
+
+            LocalNotification.Notification scheduled = Assert.Single(LocalNotification.Scheduled);
+            Assert.Equal(7, scheduled.Id);
+            Assert.Equal(TimeSpan.FromMinutes(1), scheduled.Delay);
+            Assert.Equal(TimeSpan.FromDays(30), scheduled.Repeat);
+        }
+
+        [Fact]
         public void ParseInfoNamesEachRedeemCode()
         {
             Assert.Equal("兑换码已使用！", Channel.Instance.ParseInfo("-5"));

@@ -202,7 +202,7 @@ namespace Minevex.Tests
                     Minevex.LuaHelper.InitEncounter(map, 1, 'Explore/hero', 'Eve', 'Explore/title', true, Record('detail'), Record('add'))
                 end
                 function Walk(map, point) Minevex.LuaHelper.ActorGotoPoint(map, point, Record('arrived'), false) end");
-            var camera = new GameObject("Main Camera").AddComponent<Camera>();
+            var camera = new GameObject("MainCamera").AddComponent<Camera>();
             camera.gameObject.tag = "MainCamera";
             camera.orthographicSize = 3.6f;
             camera.transform.position = new Vector3(0f, 0f, -10f);

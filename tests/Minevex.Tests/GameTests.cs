@@ -36,6 +36,18 @@ namespace Minevex.Tests
             return GameManager.Instance;
         }
 
+        /// <summary>Runs a chunk of Lua in the started game's state, from a file as the game loads its own.</summary>
+        LuaState RunLua(string code)
+        {
+            File.WriteAllText(Path.Combine(mTemp, "probe.lua"), code);
+            LuaFileUtils.Instance.beZip = false;
+            LuaState lua = LuaManager.Instance.LuaState;
+            lua.AddSearchPath(mTemp);
+            lua.DoFile("probe.lua");
+            LuaFileUtils.Instance.beZip = true;
+            return lua;
+        }
+
         static void Click(GameObject popup, string button)
         {
             EngineLoop.Step();
@@ -152,6 +164,27 @@ namespace Minevex.Tests
         }
 
         [Fact]
+        public void DuplicateFromLuaShowsAUiCopyInTheSceneWhereTheUiShowsTheOriginal()
+        {
+            Started();
+            LuaState lua = RunLua("Minevex.HierarchyManager.Instance:CreateSceneUnit('town', 3)");
+            GameObject bottom = HierarchyManager.Instance.GetSceneUnitLayer("town", "UI/Bottom");
+            bottom.transform.position = new Vector3(1.5f, -0.5f, 0f);
+            Camera.main.transform.position = new Vector3(3f, 1f, -10f);
+
+            RunLua("copy = Minevex.LuaHelper.Duplicate(Minevex.HierarchyManager.Instance:GetSceneUnitLayer('town', 'UI/Bottom'), Minevex.HierarchyManager.Instance.Scene)");
+
+            var copy = (GameObject)lua.GetTable("_G")["copy"];
+            Assert.Equal("duplicate", copy.name);
+            Assert.Same(HierarchyManager.Instance.Scene.transform, copy.transform.parent);
+            Assert.Equal("Bottom(Clone)", copy.transform.GetChild(0).name);
+            Vector3 seen = GameObject.Find("UICamera").GetComponent<Camera>().WorldToScreenPoint(bottom.transform.position);
+            Vector3 shown = Camera.main.WorldToScreenPoint(copy.transform.position);
+            Assert.Equal(seen.x, shown.x, 3);
+            Assert.Equal(seen.y, shown.y, 3);
+        }
+
+        [Fact]
         public void AWebViewOverACentredRectIsInsetToItOnTheScreen()
         {
             Started();
@@ -205,12 +238,7 @@ namespace Minevex.Tests
             EngineLoop.SendToAll("OnApplicationFocus", false);
             EngineLoop.SendToAll("OnApplicationFocus", true);
             Started();
-            File.WriteAllText(Path.Combine(mTemp, "probe.lua"), "resumed = 0 function LuaApp:OnResume() resumed = resumed + 1 end");
-            LuaFileUtils.Instance.beZip = false;
-            LuaState lua = LuaManager.Instance.LuaState;
-            lua.AddSearchPath(mTemp);
-            lua.DoFile("probe.lua");
-            LuaFileUtils.Instance.beZip = true;
+            LuaState lua = RunLua("resumed = 0 function LuaApp:OnResume() resumed = resumed + 1 end");
 
             EngineLoop.SendToAll("OnApplicationFocus", true);
             EngineLoop.SendToAll("OnApplicationFocus", false);

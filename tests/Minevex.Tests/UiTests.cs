@@ -340,11 +340,11 @@ namespace Minevex.Tests
             Assert.True(music.isPlaying && music.clip == first);
             sound.MusicVolume = 0.5f;
             Assert.Equal(0.5f, music.volume);
-            sound.SwitchMusic(second, true, 2f);
-            EngineLoop.StepUntil(() => Time.time > 0.5f);
-            Assert.InRange(music.volume, 0f, 0.3f);
+            sound.SwitchMusic(second, true, 4f);
+            EngineLoop.StepUntil(() => Time.time >= 1f);
+            Assert.InRange(music.volume, 0.22f, 0.28f);
             Assert.Same(first, music.clip);
-            EngineLoop.StepUntil(() => Time.time > 2.1f);
+            EngineLoop.StepUntil(() => Time.time > 4.1f);
             Assert.Same(second, music.clip);
             Assert.InRange(music.volume, 0.45f, 0.55f);
             sound.StopMusic();
