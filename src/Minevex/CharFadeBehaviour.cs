@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace Minevex
@@ -18,6 +19,8 @@ namespace Minevex
         public float opacity = 1;
 
         public static int charCount = 0;
+        static readonly List<int> usedSlots = new List<int>();
+        int slot;
 
         public float Opacity
         {
@@ -32,9 +35,12 @@ namespace Minevex
         void Awake()
         {
             charCount++;
-            // Each live instance shifts its object and camera up by 60 times the live count, so
+            // Each live instance shifts its object and camera up by 60 times its lowest free slot, so
             // simultaneous fades don't overlap. For example, the second fade sits at y=120.
-            offsetY = offsetY * charCount;
+            slot = 1;
+            while (usedSlots.Contains(slot)) slot++;
+            usedSlots.Add(slot);
+            offsetY = offsetY * slot;
             renderTexure = RenderTexture.GetTemporary(Screen.width, Screen.height, 16, RenderTextureFormat.ARGB32);
 
             quad = GameObject.CreatePrimitive(PrimitiveType.Quad);
@@ -70,13 +76,14 @@ namespace Minevex
 
         void OnDestroy()
         {
-            // Restores the position changed in Awake and decrements the count so the next offsets
-            // stay compact.
+            // Restores the position changed in Awake, decrements the count and frees the slot so the
+            // next offsets stay compact.
             this.gameObject.transform.localPosition = Vector3.zero;
             RenderTexture.ReleaseTemporary(renderTexure);
             GameObject.Destroy(fcamera);
             GameObject.Destroy(quad);
             charCount--;
+            usedSlots.Remove(slot);
         }
 
     }
