@@ -190,7 +190,7 @@ namespace Minevex
                             // Strips the configured language suffix so localized columns are read
                             // under their base name.
                             string s = Config.LANGUAGE_COLUMN_SUFFIX;
-                            if (headers[i].EndsWith(s))
+                            if (headers[i] != null && headers[i].EndsWith(s))
                             {
                                 headers[i] = headers[i].Replace(s, string.Empty);
                             }
@@ -230,6 +230,10 @@ namespace Minevex
                             lua.LuaCreateTable(0, fields.Length);
                             for (int i = 0; i < fields.Length; i++)
                             {
+                                if (headers[i] == null)
+                                {
+                                    continue;
+                                }
                                 if (fields[i] == null)
                                 {
                                     lua.LuaPushNil();

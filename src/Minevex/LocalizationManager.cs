@@ -27,7 +27,7 @@ namespace Minevex
                 // The loop runs backwards so that if a header name repeats, its first column wins.
                 for (int i = fh.Length - 1; i >= 0; --i)
                 {
-                    dictFH[fh[i]] = i;
+                    if (fh[i] != null) dictFH[fh[i]] = i;
                 }
                 while (csv.ReadNextRecord())
                 {

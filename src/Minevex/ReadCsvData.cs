@@ -54,7 +54,7 @@ namespace Minevex
                 // header name.
                 for (int i = _header.Length - 1; i >= 0; i--)
                 {
-                    _dicHeader.Add(_header[i], i);
+                    if (_header[i] != null) _dicHeader.Add(_header[i], i);
                 }
                 while (csv.ReadNextRecord())
                 {

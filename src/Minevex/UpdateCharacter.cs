@@ -44,7 +44,7 @@ namespace Minevex
                 // Walking backwards means that, for duplicate headers, the first column wins.
                 for (int i = headers.Length - 1; i >= 0; --i)
                 {
-                    indices[headers[i]] = i;
+                    if (headers[i] != null) indices[headers[i]] = i;
                 }
 
                 sCharacterList = new List<CharacterInfo>();

@@ -128,6 +128,8 @@ namespace Minevex.Tests
             Assert.Equal("Alice", first["name"]);
             Assert.Equal("a, b", first["note"]);
             Assert.Null(((LuaTable)rows[2])["note"]);
+            LuaTable trailing = CsvLua.Import("id,name,\n1,Ann,x\n");
+            Assert.Equal("Ann", ((LuaTable)trailing[1])["name"]);
             LuaTable plain = CsvLua.Import("1,2.5,x\n", false);
             Assert.Equal(new object[] { 1.0, 2.5, "x" }, ((LuaTable)plain[1]).ToArray());
         }
