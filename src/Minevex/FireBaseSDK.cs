@@ -159,14 +159,19 @@ namespace Minevex
             }
 
             Debug.Log("Fetching user token");
-            // ContinueWith with no scheduler may run the lambda off Unity's main thread. The same
-            // holds for every continuation in this class, including the ones that call Channel.
-            auth.CurrentUser.TokenAsync(true).ContinueWith(task =>
+            // This call waits for the token. Every ContinueWith in this class has no scheduler and
+            // may run off Unity's main thread, including the ones that call Channel.
+            Task<string> tokenTask = auth.CurrentUser.TokenAsync(true);
+            try
             {
-                idToken = task.Result;
+                idToken = tokenTask.Result;
 
                 showLog("idToken", idToken);
-            });
+            }
+            catch (AggregateException e)
+            {
+                showLog("TokenAsync is failed ", e.ToString());
+            }
             Debug.Log("User Token requested");
             return idToken;
         }
