@@ -131,7 +131,7 @@ namespace Minevex
             CanvasScaler scalerUI = goUI.AddComponent<CanvasScaler>();
             scalerUI.uiScaleMode = CanvasScaler.ScaleMode.ScaleWithScreenSize;
             scalerUI.referenceResolution = DisplayHelper.canvasResolution;
-            scalerUI.matchWidthOrHeight = 0f;
+            scalerUI.matchWidthOrHeight = DisplayHelper.ScaleMode == DisplayHelper.AutoScale.FIXED_WIDTH ? 0f : 1f;
             scalerUI.referencePixelsPerUnit = 100f;
             GraphicRaycaster raycasterUI = goUI.AddComponent<GraphicRaycaster>();
             raycasterUI.ignoreReversedGraphics = true;

@@ -59,11 +59,13 @@ namespace Minevex.Tests
             var cam = new GameObject("Cam").AddComponent<Camera>();
             DisplayHelper.AddCamera(cam);
             var canvas = new GameObject("UI", typeof(RectTransform), typeof(CanvasScaler)) { tag = "Canvas" };
-            new GameObject("Game").AddComponent<HierarchyManager>();
+            HierarchyManager h = MainScene();
 
             DisplayHelper.ScaleMode = DisplayHelper.AutoScale.FIXED_HEIGHT;
             EngineLoop.Step();
             Assert.Equal(1f, canvas.GetComponent<CanvasScaler>().matchWidthOrHeight);
+            // A unit made later matches the same way.
+            Assert.Equal(1f, h.CreateSceneUnit("town", 3).transform.Find("UI").GetComponent<CanvasScaler>().matchWidthOrHeight);
             Assert.Equal(3.6f, cam.orthographicSize, 3);
             Screen.width = 2160;
             Screen.height = 1080;
