@@ -55,7 +55,7 @@ namespace Minevex
 								len = stream.Read(bytes, 0, bytes.Length);
 							}
 						}
-					}catch(System.Net.WebException ex){
+					}catch(System.Exception ex){
 						fs.Close();
 						fs.Dispose();
 						retryCount ++;
