@@ -28,7 +28,10 @@ public class LongPressButton : Button, IPointerDownHandler, IPointerExitHandler,
 		this.onPressUp = new UnityEvent();
 	}
 
-	public UnityEvent onLongPress { get; set; }
+	[SerializeField]
+	private UnityEvent m_OnLongPress = new UnityEvent();
+
+	public UnityEvent onLongPress { get { return m_OnLongPress; } set { m_OnLongPress = value; } }
 	public UnityEvent onPressDown { get; set; }
 	public UnityEvent onPressUp { get; set; }
 
