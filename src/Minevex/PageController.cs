@@ -60,6 +60,7 @@ namespace Minevex
                 // Clones are activated, so the template may be kept inactive.
                 toggle.gameObject.SetActive(true);
                 toggle.transform.SetParent(toggleGroup.transform);
+                toggle.group = toggleGroup;
                 toggleList.Add(toggle);
             }
             if (pageCount > 0)

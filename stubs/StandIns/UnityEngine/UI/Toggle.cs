@@ -22,6 +22,19 @@ namespace UnityEngine.UI
 
         public ToggleEvent onValueChanged = new ToggleEvent();
 
+        public ToggleGroup group
+        {
+            get { return mGroup; }
+            set
+            {
+                if (mGroup != null) mGroup.UnregisterToggle(this);
+                mGroup = value;
+                if (mGroup == null || !isActiveAndEnabled) return;
+                mGroup.RegisterToggle(this);
+                if (mIsOn) mGroup.NotifyToggleOn(this);
+            }
+        }
+
         public bool isOn
         {
             get { return mIsOn; }
