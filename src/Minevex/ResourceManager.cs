@@ -557,11 +557,16 @@ namespace Minevex
 		/// <summary>
 		/// Loads synchronously first; only the skeleton data parsing runs on a worker thread, and
 		/// cb plus the cache insert are posted back to the main thread. data is null if the load
-		/// failed, and that throws here.
+		/// failed, and cb is then still called on the next frame.
 		/// </summary>
 		public void LoadSkeletonDataAssetAsync(string path, UnityAction cb)
 		{
 			SkeletonDataAsset data = LoadSkeletonDataAsset (path);
+			if (data == null)
+			{
+				StartCoroutine(AsyncNotifyLoaded(cb));
+				return;
+			}
 			// The cache is checked under path, but Load stores bundle assets under path plus the
 			// skeleton suffix.
 			if (this.mResourceCache.HasResource (path)) 
@@ -636,8 +641,11 @@ namespace Minevex
 					else
 					{
 						// The asset is loaded only to test for existence and is unloaded straight
-						// away.
-						Resources.UnloadAsset(t);
+						// away, unless it is a GameObject, which UnloadAsset cannot unload.
+						if (!(t is GameObject))
+						{
+							Resources.UnloadAsset(t);
+						}
 						return true;
 					}
 				} 
@@ -807,7 +815,7 @@ namespace Minevex
 		IEnumerator InitFileList(UnityAction cb)
 		{
 			string[] path = new string[]{"file://" + Application.persistentDataPath + "/bundles/files.txt",
-				Application.streamingAssetsPath + "/files.txt"};
+				(Application.streamingAssetsPath.Contains("://") ? "" : "file://") + Application.streamingAssetsPath + "/files.txt"};
 
 			// The downloaded file list is tried first; if it yields no text, the list shipped in
 			// streaming assets is used instead.

@@ -29,6 +29,7 @@ namespace Minevex.Tests
                 ("package/a.unity3d", new[] { ("hero.txt", Text("persistent")) }));
             Directory.CreateDirectory(Application.dataPath + "/Resources/Plain");
             File.WriteAllText(Application.dataPath + "/Resources/Plain/hint.txt", "from resources");
+            File.WriteAllText(Application.dataPath + "/Resources/Plain/box.prefab", @"{""name"": ""box""}");
 
             ResourceManager res = InitResources();
 
@@ -36,6 +37,8 @@ namespace Minevex.Tests
             Assert.Equal("only streaming", res.LoadString("Package/setting/only.txt"));
             Assert.Equal("from resources", res.LoadString("Plain/hint.txt"));
             Assert.Null(res.LoadString("Plain/missing.txt"));
+            Assert.True(res.IsAssetExist("Plain/box.prefab"));
+            Await(cb => res.LoadSkeletonDataAssetAsync("Plain/missing", cb));
             Await(cb => res.LoadStringAsync("Plain/hint.txt", cb));
             Await(cb => res.LoadStringAsync("Package/setting/hero.txt", cb));
             Assert.Equal("persistent", res.LoadString("Package/setting/hero.txt"));

@@ -313,7 +313,11 @@ namespace UnityEngine
             return request;
         }
 
-        public static void UnloadAsset(Object assetToUnload) { }
+        /// <summary>As in the engine, only a single asset unloads; a GameObject or component throws.</summary>
+        public static void UnloadAsset(Object assetToUnload)
+        {
+            if (assetToUnload is GameObject || assetToUnload is Component) throw new ArgumentException("UnloadAsset takes a single asset, not " + assetToUnload.GetType().Name);
+        }
 
         public static AsyncOperation UnloadUnusedAssets()
         {

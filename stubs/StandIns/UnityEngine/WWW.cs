@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.WWW and WWWForm: a GET (or a POST with a form) that hands on to HttpClient, or reads a
-// local file for a file:// URL or a plain path; done on a later frame, so a coroutine can yield it.
+// local file for a file:// URL; done on a later frame, so a coroutine can yield it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -41,8 +41,9 @@ namespace UnityEngine
                     }
                     else
                     {
-                        string path = url.StartsWith("file://") ? url.Substring("file://".Length) : url;
-                        mBytes = File.ReadAllBytes(path);
+                        // As on a device, a URL without a scheme is no local path.
+                        if (!url.StartsWith("file://")) throw new UriFormatException("No scheme in " + url);
+                        mBytes = File.ReadAllBytes(url.Substring("file://".Length));
                     }
                 }
                 catch (Exception e)
