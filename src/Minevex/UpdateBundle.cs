@@ -437,6 +437,15 @@ namespace Minevex
                 {
                     if (!succeed)
                     {
+                        ThreadManager.Instance.RunInMainThread(delegate ()
+                        {
+                            stringBuilder.Length = 0;
+                            stringBuilder.AppendFormat(LocalizationManager.GetLocalizedText("HintDownloadUpdatePackageFailed"), 0);
+                            GameManager.Instance.ShowHintPopup(stringBuilder.ToString(), delegate ()
+                            {
+                                Channel.Instance.Quit(true);
+                            });
+                        });
                         return ;
                     }
                     ThreadManager.Instance.RunInMainThread(delegate ()

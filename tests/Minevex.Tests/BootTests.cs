@@ -160,6 +160,17 @@ namespace Minevex.Tests
         }
 
         [Fact]
+        public void APackageThatFailsToUnpackIsReported()
+        {
+            // A file stands where the unpacking folder goes.
+            File.WriteAllText(Application.persistentDataPath + "/.tmp", "");
+
+            Player.Scenes.Install();
+
+            AwaitPopup("錯誤碼：0");
+        }
+
+        [Fact]
         public void AnAppUpdateOpensItsUrlAndQuits()
         {
             StandInServer.Set("{\"min_app_version\": \"9.0.0\"}");
