@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using UnityEngine;
 using UnityEngine.Events;
@@ -58,7 +59,7 @@ namespace Minevex
                     info.res = csv[indices["res"]];
                     // Any non-empty spine cell selects a Spine model. An empty cell means Live2D.
                     info.spine = string.IsNullOrEmpty(csv[indices["spine"]]) ? false : true;
-                    info.offset = new Vector2(float.Parse(csv[indices["offsetx"]]), float.Parse(csv[indices["offsety"]]));
+                    info.offset = new Vector2(float.Parse(csv[indices["offsetx"]], CultureInfo.InvariantCulture), float.Parse(csv[indices["offsety"]], CultureInfo.InvariantCulture));
                     sCharacterList.Add(info);
                     total++;
                 }
