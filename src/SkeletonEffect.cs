@@ -106,6 +106,10 @@ public class SkeletonEffect : MonoBehaviour {
 			}
 			else {
 				newMaterial = mMaterialTable[material];
+				newMaterial.shader = shader;
+				if (newMaterial.HasProperty("_TextureFade")) {
+					newMaterial.SetFloat("_TextureFade", 1f);
+				}
 			}
 			materials[a] = newMaterial;
 		}
@@ -122,6 +126,9 @@ public class SkeletonEffect : MonoBehaviour {
 		meshRenderer.sortingOrder = mMeshRenderer.sortingOrder + 1;
 		// Copies the character's current mesh so recolouring never touches the original; the
 		// fading routine destroys this copy when it ends.
+		if (null != meshFilter.sharedMesh) {
+			Destroy(meshFilter.sharedMesh);
+		}
 		meshFilter.sharedMesh = Instantiate(mMeshFilter.sharedMesh) as Mesh;
 		mColors = meshFilter.sharedMesh.colors32;
 
