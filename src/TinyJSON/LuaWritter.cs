@@ -40,8 +40,8 @@ namespace TinyJSON {
 					case LuaTypes.LUA_TNUMBER:
 						double number = luaState.LuaToNumber(-1);
 						// Whole numbers go out as ints, e.g. 3.0 gives 3 while 3.5 stays a double;
-						// values beyond int range are cast without a check.
-						if (Math.Abs(number % 1d) < Double.Epsilon){
+						// values beyond int range stay doubles.
+						if (Math.Abs(number % 1d) < Double.Epsilon && number >= int.MinValue && number <= int.MaxValue){
 							return handler.Int((int)number);
 						}
 						return handler.Double(number);
@@ -55,12 +55,14 @@ namespace TinyJSON {
 							if (!handler.StartTable()){ return false; }
 							luaState.LuaPushNil();
 							while (luaState.LuaNext(-2)){
-								// Only string keys are written; a numeric key is left on the stack
-								// for LuaNext, and its value is popped by _Write.
-								if (luaState.LuaIsString(-2)){
+								// Only string keys are written; other keys are left on the stack
+								// for LuaNext, and their values are popped here.
+								if (luaState.LuaType(-2) == LuaTypes.LUA_TSTRING){
 									string key = luaState.LuaToString(-2);
 									if (!handler.Key(key)){ return false; }
 									if (!_Write(handler)){ return false; }
+								}else{
+									luaState.LuaPop(1);
 								}
 							}
 							if (!handler.EndTable()){ return false; }

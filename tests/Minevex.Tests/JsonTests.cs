@@ -40,7 +40,8 @@ namespace Minevex.Tests
                 function Check(t)
                     return t.name, t.n, t.ok, t.none, #t.list, t.list[2].deep[1]
                 end
-                function RoundTrip(doc) return Minevex.Json.Export(Minevex.Json.Import(doc)) end");
+                function RoundTrip(doc) return Minevex.Json.Export(Minevex.Json.Import(doc)) end
+                function Stamped() return Minevex.Json.Export({at = 1700000000000, [true] = 'x', [5] = 'y', k = 'v'}) end");
 
             LuaTable table = Json.Import(Doc);
 
@@ -53,6 +54,11 @@ namespace Minevex.Tests
                 Assert.Equal("café \"x\"\n", (string)n["name"]);
                 Assert.False((bool)n["list"][1]["deep"][0]);
             }
+            // A millisecond time stays whole, and keys that are no strings are left out.
+            Node stamped = new Parser().Load((string)lua.CallFunction("Stamped")[0]);
+            Assert.Equal(1700000000000d, (double)stamped["at"]);
+            Assert.Equal("v", (string)stamped["k"]);
+            Assert.Equal(2, stamped.Count);
         }
 
         [Fact]
