@@ -50,9 +50,8 @@ public class UniWebViewEdgeInsets {
     /// <param name="inset2">UniWebViewEdgeInsets at right hand side.</param>
     /// <returns><c>true</c> when insets are equal, <c>false</c> when they are different.</returns>
     public static bool operator ==(UniWebViewEdgeInsets inset1, UniWebViewEdgeInsets inset2) {
-        // The left operand must not be null, since Equals is called on it. A null right operand
-        // yields false.
-        return inset1.Equals(inset2);
+        // Two null operands are equal. A null operand and a non-null operand are not.
+        return ReferenceEquals(inset1, null) ? ReferenceEquals(inset2, null) : inset1.Equals(inset2);
     }
 
     /// <summary>
@@ -64,7 +63,7 @@ public class UniWebViewEdgeInsets {
     /// <param name="inset2">UniWebViewEdgeInsets at right hand side.</param>
     /// <returns><c>true</c> when insets are not equal, <c>false</c> when they are equal.</returns>
     public static bool operator !=(UniWebViewEdgeInsets inset1, UniWebViewEdgeInsets inset2) {
-        return !inset1.Equals(inset2);
+        return !(inset1 == inset2);
     }
 
     public override int GetHashCode() {
