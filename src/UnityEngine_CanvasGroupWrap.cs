@@ -2,9 +2,9 @@ public class UnityEngine_CanvasGroupWrap
 {
 	public static void Register(LuaInterface.LuaState L)
 	{
-		// CanvasGroup is registered as a subclass of Component so scripts inherit the Component
-		// members such as gameObject and transform.
-		L.BeginClass(typeof(UnityEngine.CanvasGroup), typeof(UnityEngine.Component));
+		// CanvasGroup is registered as a subclass of Behaviour so scripts inherit the Behaviour
+		// and Component members such as enabled, gameObject and transform.
+		L.BeginClass(typeof(UnityEngine.CanvasGroup), typeof(UnityEngine.Behaviour));
 		L.RegFunction("IsRaycastLocationValid", IsRaycastLocationValid);
 		L.RegFunction("GetOpacity", GetOpacity);
 		L.RegFunction("SetOpacity", SetOpacity);
