@@ -6,8 +6,8 @@ using LuaInterface;
 using Minevex;
 
 // The factories and _Event classes that Register names and the other parts lack. Each group keeps the
-// form of the part it continues: DelegateFactory.cs's factories, then .2's EasyTouch factories, then
-// .3's _Event classes, then .4's EasyTouch and VideoPlayer _Event classes.
+// form of the part it continues: the factories of DelegateFactory.cs and DelegateFactory.EasyTouchFactories.cs,
+// then the _Event classes of DelegateFactory.CallbackEvents.cs and DelegateFactory.EasyTouchEvents.cs.
 public static partial class DelegateFactory
 {
 	/// <summary>
@@ -1722,8 +1722,8 @@ public static partial class DelegateFactory
 
 public static partial class DelegateFactory {
     /// <summary>
-    /// Touch-cancel variant, built like the drag factory in DelegateFactory.2.cs: a no-op handler for
-    /// a null function, Call when flag is false, CallWithSelf when it is true.
+    /// Touch-cancel variant, built like the drag factory in DelegateFactory.EasyTouchFactories.cs: a no-op
+    /// handler for a null function, Call when flag is false, CallWithSelf when it is true.
     /// </summary>
     public static System.Delegate HedgehogTeam_EasyTouch_EasyTouch_TouchCancelHandler(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
         if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null)
@@ -2997,7 +2997,7 @@ public static partial class DelegateFactory {
     }
     private partial class HedgehogTeam_EasyTouch_EasyTouch_DoubleTapHandler_Event : LuaInterface.LuaDelegate {
         /// <summary>
-        /// Function-only form, for Call. The part in DelegateFactory.4.cs holds the
+        /// Function-only form, for Call. The part in DelegateFactory.EasyTouchEvents.cs holds the
         /// function-plus-table constructor and the two call methods.
         /// </summary>
         public HedgehogTeam_EasyTouch_EasyTouch_DoubleTapHandler_Event(LuaInterface.LuaFunction func):base(func) {}
