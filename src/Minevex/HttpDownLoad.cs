@@ -62,9 +62,9 @@ namespace Minevex
 						if(retryCount > 5){
 							int start = ex.Message.IndexOf('(')+1;
 							int end = ex.Message.IndexOf(')');
-							string abc = end > start ? ex.Message.Substring(start, end-start) : string.Empty;
+							string codeText = end > start ? ex.Message.Substring(start, end-start) : string.Empty;
 							int retcode = 0;
-							int.TryParse(abc, out retcode);
+							int.TryParse(codeText, out retcode);
 							if(callback != null) {
 								callback(false, retcode);
 							}
