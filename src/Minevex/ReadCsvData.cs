@@ -115,10 +115,9 @@ namespace Minevex
             // dictionary.
             if(t.ToArray().Length == 0)
             {
-                LuaDictTable ddd = t.ToDictTable();
-                System.Collections.Generic.IEnumerator<System.Collections.DictionaryEntry> eee = ddd.GetEnumerator();
+                LuaDictTable dictTable = t.ToDictTable();
 
-                foreach (System.Collections.DictionaryEntry item in ddd)
+                foreach (System.Collections.DictionaryEntry item in dictTable)
                 {
                     LuaTable t0 = item.Value as LuaTable;
                     if(t0 == null)
