@@ -718,8 +718,8 @@ namespace Minevex
             Vector3 maxP = mCamera.ScreenToWorldPoint(new Vector3((cameraRect.width + cameraRect.min.x) * Screen.width, Screen.height, 0));
             Vector3 minP = mCamera.ScreenToWorldPoint(new Vector3(cameraRect.min.x * Screen.width, 0, 0));
             // Converts the world overshoot back into a correction using the view width against
-            // 1280 and the current zoom.
-            float R = 1280f / (maxP - minP).x * (mCamera.orthographicSize / mCameraBackupOrthographicSize);
+            // the design width and the current zoom.
+            float R = DisplayHelper.DESIGN_WIDTH / (maxP - minP).x * (mCamera.orthographicSize / mCameraBackupOrthographicSize);
             Vector3 rectRevise = Vector3.zero;
             float cameraMinx = minP.x, cameraMaxx = maxP.x;
             float cameraMaxY = maxP.y, cameraMinY = minP.y;
