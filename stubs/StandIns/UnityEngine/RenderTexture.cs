@@ -1,5 +1,5 @@
-// Stand-in for UnityEngine.RenderTexture and RenderTextureFormat: a texture that keeps its size, depth, format and
-// whether it is created; temporary ones are handed out and released. Nothing is rendered into it.
+// Stand-in for UnityEngine.RenderTexture and RenderTextureFormat: a texture that keeps its size, depth and format;
+// temporary ones are handed out and released. Nothing is rendered into it.
 namespace UnityEngine
 {
     public enum RenderTextureFormat
@@ -10,8 +10,6 @@ namespace UnityEngine
 
     public class RenderTexture : Texture
     {
-        bool mCreated;
-
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format = RenderTextureFormat.Default)
         {
             this.width = width;
@@ -27,13 +25,11 @@ namespace UnityEngine
 
         public bool Create()
         {
-            mCreated = true;
             return true;
         }
 
         public void Release()
         {
-            mCreated = false;
         }
 
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer = 0, RenderTextureFormat format = RenderTextureFormat.Default)
