@@ -562,14 +562,9 @@ namespace Minevex
 		public void LoadSkeletonDataAssetAsync(string path, UnityAction cb)
 		{
 			SkeletonDataAsset data = LoadSkeletonDataAsset (path);
-			if (data == null)
-			{
-				StartCoroutine(AsyncNotifyLoaded(cb));
-				return;
-			}
 			// The cache is checked under path, but Load stores bundle assets under path plus the
 			// skeleton suffix.
-			if (this.mResourceCache.HasResource (path)) 
+			if (data == null || this.mResourceCache.HasResource (path)) 
 			{
 				StartCoroutine(AsyncNotifyLoaded(cb));
 			} 
