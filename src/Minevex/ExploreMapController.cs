@@ -321,16 +321,20 @@ namespace Minevex
             {
                 if (mSingleTouch)
                 {
-                    // Dragging starts once the pointer has moved more than 10 pixels since the
-                    // last frame, and then continues on every frame.
+                    // Dragging starts once the pointer has moved more than 10 pixels from the
+                    // press, and then continues on every frame.
                     if (mDragging || Vector3.Distance(Input.mousePosition, mOldMousePosition) > DRAG_START_DISTANCE)
                     {
                         OnDrag();
                     }
                 }
 
-                // Updated every frame so that OnDrag works with per-frame deltas.
-                mOldMousePosition = Input.mousePosition;
+                // Updated every dragged frame so that OnDrag works with per-frame deltas; until then
+                // it keeps the press point.
+                if (mDragging)
+                {
+                    mOldMousePosition = Input.mousePosition;
+                }
             }
             else if (Input.GetMouseButtonUp(0))
             {

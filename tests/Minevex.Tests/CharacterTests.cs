@@ -247,6 +247,20 @@ namespace Minevex.Tests
             Click(map.transform.Find("Encounter/1/Other/Button").gameObject);
             Click(map.transform.Find("Encounter/1/Other/select/BtnInfo").gameObject);
             Assert.Equal("detail", Log());
+
+            // A slow drag, under 10 pixels a frame, pans the map once it is 10 pixels from the press; its release is no tap.
+            float cameraX = camera.transform.position.x;
+            foreach (float x in new[] { 640f, 646f, 652f, 658f })
+            {
+                Input.SetMouse(new Vector2(x, 360f), true);
+            }
+            Input.SetMouse(new Vector2(658f, 360f), false);
+            for (int i = 0; i < 10; i++)
+            {
+                EngineLoop.Step();
+            }
+            Assert.True(camera.transform.position.x < cameraX - 0.17f);
+            Assert.Equal(new Vector3(99f, 0.5f, 0f), map.transform.Find("Actor").position);
         }
 
         [Fact]
