@@ -151,9 +151,12 @@ namespace Minevex
             int errorCounter = 0;
             int j = 0;
             int i = 0;
-            while (i < len)
+            // The last character of a word that a longer word went on from.
+            int tail = -1;
+            // The end of the text is read as a mismatch, so a match left open there still ends.
+            while (errorCounter < len)
             {
-                char c = chars[i];
+                char c = i < len ? chars[i] : '\0';
                 if (p.ContainsKey(c))
                 {
                     if (p[c].hasType(NODE_TAIL))
@@ -179,6 +182,7 @@ namespace Minevex
                         }
                         if (flag)
                         {
+                            tail = i;
                             i = k;
                         }
                         else
@@ -208,6 +212,19 @@ namespace Minevex
                         ++i;
                         continue;
                     }
+                }
+
+                // When the longer word fails, the word it went on from is still masked.
+                if (tail >= errorCounter)
+                {
+                    sb.Append(str.Substring(j, errorCounter - j));
+                    for (int m = 0; m <= tail - errorCounter; ++m)
+                    {
+                        sb.Append("*");
+                    }
+                    i = j = errorCounter = tail + 1;
+                    p = sRoot;
+                    continue;
                 }
                 
                 ++errorCounter;

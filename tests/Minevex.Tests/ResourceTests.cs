@@ -142,7 +142,7 @@ namespace Minevex.Tests
         {
             Bundles(Application.streamingAssetsPath,
                 "Package/setting/text/text.csv,package/setting.unity3d\nPackage/setting/filterwords/filter_words.csv,package/setting.unity3d\n",
-                ("package/setting.unity3d", new[] { ("text.csv", Text("key,text\nhello,Hi there\n")), ("filter_words.csv", Text("bad\nworse\n")) }));
+                ("package/setting.unity3d", new[] { ("text.csv", Text("key,text\nhello,Hi there\n")), ("filter_words.csv", Text("bad\nworse\nbadly\n")) }));
             Directory.CreateDirectory(Application.dataPath + "/Resources/UI/font");
             File.WriteAllText(Application.dataPath + "/Resources/UI/font/charmap.txt", "abcdefghijklmnopqrstuvwxyz ");
             InitResources();
@@ -158,6 +158,9 @@ namespace Minevex.Tests
             Assert.True(StringFilter.HasForbidWords("digits 1"));
             Assert.False(StringFilter.HasForbidWords("a good day"));
             Assert.Equal("a *** and ***** day", StringFilter.FilterForbidWords("a BAD and worse day"));
+            // "bad" is masked where the longer "badly" goes on from it and then fails, also at the end of the text.
+            Assert.Equal("a *** lot", StringFilter.FilterForbidWords("a bad lot"));
+            Assert.Equal("a *** l", StringFilter.FilterForbidWords("a bad l"));
         }
 
         [Fact]
