@@ -713,8 +713,9 @@ namespace Minevex
                 {
                     mBGCheck = true;
                     // Counts seconds on a worker thread while the app is paused; after
-                    // BACKGROUND_DISCONNECT_TIME (180 s, three minutes) it calls the script
-                    // OnPause once, then clears itself so a later pause can start a new counter.
+                    // BACKGROUND_DISCONNECT_TIME (180 s, three minutes) it has the main thread call
+                    // the script OnPause once and clear the counter so a later pause can start a
+                    // new one.
                     mBGCheckThread = new Thread(() =>
                     {
                         try
@@ -728,9 +729,12 @@ namespace Minevex
 
                                 if (time >= BACKGROUND_DISCONNECT_TIME)
                                 {
-                                    LuaManager.Instance.CallObjectMethod("LuaApp", "OnPause");
+                                    ThreadManager.Instance.RunInMainThread(() =>
+                                    {
+                                        LuaManager.Instance.CallObjectMethod("LuaApp", "OnPause");
+                                        mBGCheckThread = null;
+                                    });
                                     mBGCheck = false;
-                                    mBGCheckThread = null;
                                     break;
                                 }
                             }
